@@ -279,7 +279,7 @@ namespace Evteno
 		private void btnScan_Click(object sender, EventArgs e)
 		{
 			this.groupInfo.Visible = false;
-			this.camAddr = "";
+			camAddr = "";
 			this.delImage = 500;
 
 			List<TemaDevice> lista = new List<TemaDevice>();
@@ -777,7 +777,7 @@ namespace Evteno
 			else
 			{
 				this.groupInfo.Visible = false;
-				this.camAddr = "";
+				camAddr = "";
 				this.delImage = 500;
 			}
 		}	
@@ -816,7 +816,7 @@ namespace Evteno
 		{
 			// The setting is saved before the dialog opens so that only a change made inside
 			// frmConf relabels the status indicator.
-			bool tmpscheduling = this.scheduling;
+			bool tmpscheduling = scheduling;
 
 			if ((privilegi & 1) != 1)
 			{
@@ -827,14 +827,14 @@ namespace Evteno
 				frmConf f = new frmConf();
 				
 				f.macAddr = this.currMacAddr;
-				f.ipstream = this.devaddr;
+				f.ipstream = devaddr;
 				f.ShowDialog(this);
 
-				this.devaddr = f.ipstream;
+				devaddr = f.ipstream;
 				
-				if (tmpscheduling != this.scheduling)
+				if (tmpscheduling != scheduling)
 				{
-					if (this.scheduling) 
+					if (scheduling) 
 					{
 						this.lblScheduling.Text = "Scheduling: " + RM.GetString("attivo");
 						this.lblScheduling.BackColor = Color.LightGreen;

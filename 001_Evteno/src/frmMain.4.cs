@@ -163,7 +163,7 @@ namespace Evteno
           }
           // The sender binds to devaddr on port 9005, so the multicast leaves through the
           // configured interface. The group is joined with a TTL of 5.
-          IPEndPoint localEP = new IPEndPoint(IPAddress.Parse(this.devaddr), 9005);
+          IPEndPoint localEP = new IPEndPoint(IPAddress.Parse(devaddr), 9005);
           this.udpSendStream = new UdpClient();
           this.udpSendStream.Client.Bind((EndPoint) localEP);
           IPAddress address = IPAddress.Parse(streamScheduleAddr);
@@ -257,7 +257,7 @@ namespace Evteno
     {
       // inTimer2 stops this block from running again while frmIncoming is shown modally, because
       // the timer keeps firing during ShowDialog.
-      if (!this.inTimer2 && File.Exists("lpconn.dll"))
+      if (!inTimer2 && File.Exists("lpconn.dll"))
       {
         StringBuilder status = new StringBuilder(200);
         if (!this.sipPbx.Equals("") && !this.sipUser.Equals(""))
@@ -266,7 +266,7 @@ namespace Evteno
           // between queries.
           if (this.regstat == 0)
           {
-            this.linphoneGeneric("status register", status);
+            linphoneGeneric("status register", status);
             if (status.ToString().Contains("registered,"))
               this.toolStripStatusLabel3.Text = "    |      Registered";
             else
@@ -278,7 +278,7 @@ namespace Evteno
           this.toolStripStatusLabel3.Text = "";
         if (this.regstat > 0)
           --this.regstat;
-        this.linphoneStatusHook(status);
+        linphoneStatusHook(status);
         if (status.ToString().Contains("offhook") && !this.btnTel.Tag.Equals((object) "IDLE"))
         {
           Log.WriteLog("CALL ended");
@@ -293,13 +293,13 @@ namespace Evteno
           // If a call had switched a relay on, both relays on that device are sent "100" and "200"
           // (off) when the call ends. timReleConsole = 1 makes the next tick reset the console
           // relay and lamp buttons.
-          if (!this.disrele.Equals(""))
+          if (!disrele.Equals(""))
           {
             string oki = "";
             this.timReleConsole = 1;
-            this.StartClient("100", this.disrele, ref oki);
-            this.StartClient("200", this.disrele, ref oki);
-            this.disrele = "";
+            this.StartClient("100", disrele, ref oki);
+            this.StartClient("200", disrele, ref oki);
+            disrele = "";
           }
           this.buttonTel1.BackColor = Color.LightGray;
           this.buttonTel2.BackColor = Color.LightGray;
@@ -347,25 +347,25 @@ namespace Evteno
             this.ShowDoor(3);
           }
 
-          this.inTimer2 = true;
+          inTimer2 = true;
           frmIncoming.ShowDialog();
           // The camera tags are cleared once the dialog closes, whichever way it was answered.
           this.pictureConsole1.Tag = (object) "";
           this.pictureConsole2.Tag = (object) "";
           this.pictureConsole3.Tag = (object) "";
           this.pictureConsole4.Tag = (object) "";
-          this.inTimer2 = false;
+          inTimer2 = false;
           // "R" means the operator rejected the call. Any other reply answers it.
           if (frmIncoming.reply.Equals("R"))
           {
             Log.WriteLog("NO ANSWER");
-            this.linphoneTerminate(status);
+            linphoneTerminate(status);
           }
           else
           {
             if (button != null)
               button.BackColor = Color.Red;
-            this.linphoneAnswer(status);
+            linphoneAnswer(status);
             this.hangup.user = this.curruser;
             this.hangup.Show();
           }
@@ -426,7 +426,7 @@ namespace Evteno
           if (!this.inSequenza)
           {
             this.Schedule = false;
-            if (this.scheduling)
+            if (scheduling)
               this.lblScheduling.BackColor = Color.LightGreen;
             else
               this.lblScheduling.BackColor = Control.DefaultBackColor;
@@ -478,7 +478,7 @@ namespace Evteno
         --this.timReleConsole;
         if (this.timReleConsole == 0)
         {
-          this.disrele = "";
+          disrele = "";
           this.buttonRele1.BackColor = Color.LightGray;
           this.buttonRele2.BackColor = Color.LightGray;
           this.buttonRele3.BackColor = Color.LightGray;
@@ -595,8 +595,8 @@ namespace Evteno
         string[] strArray = this.lblAddr.Text.ToString().Split(' ');
         // A relay command is the relay number followed by the hold time as two digits. For
         // example, relay 1 with trele1 = 5 sends "105", and "100" or "200" switches the relay off.
-        string addr1 = "1" + string.Format("{0:d2}", (object) this.trele1);
-        string addr2 = "2" + string.Format("{0:d2}", (object) this.trele2);
+        string addr1 = "1" + string.Format("{0:d2}", (object) trele1);
+        string addr2 = "2" + string.Format("{0:d2}", (object) trele2);
 
         // The relay is chosen from the text of the sender control: a "1" or a "2" in it.
         if (sender.ToString().Contains("1"))
@@ -619,8 +619,8 @@ namespace Evteno
             this.StartClient(addr1, strArray[0], ref oki);
             this.btnRele1.UseVisualStyleBackColor = false;
             this.btnRele1.ForeColor = Color.White;
-            this.timRele1 = this.trele1;
-            device.timRele1 = this.trele1;
+            this.timRele1 = trele1;
+            device.timRele1 = trele1;
             dev[index] = device;
           }
         }
@@ -642,8 +642,8 @@ namespace Evteno
           this.StartClient(addr2, strArray[0], ref oki);
           this.btnRele2.UseVisualStyleBackColor = false;
           this.btnRele2.ForeColor = Color.White;
-          this.timRele2 = this.trele2;
-          device.timRele2 = this.trele2;
+          this.timRele2 = trele2;
+          device.timRele2 = trele2;
           dev[index] = device;
         }
       }
@@ -656,7 +656,7 @@ namespace Evteno
         StartInfo =
         {
           FileName = "explorer.exe",
-          Arguments = this.videoconsole,
+          Arguments = videoconsole,
           UseShellExecute = true,
           Verb = "runas",
           WindowStyle = ProcessWindowStyle.Hidden
@@ -760,7 +760,7 @@ namespace Evteno
         if (!reader.GetValue(reader.GetOrdinal("ip")).ToString().Equals("") && !reader.GetValue(reader.GetOrdinal("port")).ToString().Equals(""))
         {
           int num2 = int32 / 16;
-          if (int32 < this.keyZone)
+          if (int32 < keyZone)
             num1 |= (int) Math.Pow(2.0, (double) num2);
         }
       }
@@ -901,7 +901,7 @@ namespace Evteno
         this.ipSequenza = reader.GetValue(reader.GetOrdinal("ip")).ToString();
         this.portSequenza = reader.GetValue(reader.GetOrdinal("port")).ToString();
         // A sequence is not started on an address and port that already carry a stream.
-        if (this.checkStream(this.ipSequenza, int.Parse(this.portSequenza)))
+        if (checkStream(this.ipSequenza, int.Parse(this.portSequenza)))
         {
           if (interattivo)
           {

@@ -12,6 +12,7 @@ using System.Linq;
 using System.Resources;
 using System.Xml.XPath;
 using Evteno.Properties;
+using scan;
 
 namespace Evteno
 {

@@ -1,4 +1,3 @@
-using Evteno.pages;
 using Microsoft.Win32;
 using Renci.SshNet;
 using System;
@@ -14,9 +13,6 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using ToggleSwitch;
-using static Evteno.EasyCcure;
-using static Evteno.pages.Dashboard;
 
 namespace Evteno
 {

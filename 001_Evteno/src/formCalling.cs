@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace Evteno
+{
+    public class formCalling : Form
+    {
+
+        public formCalling()
+        {
+        }
+    }
+}
