@@ -747,7 +747,7 @@ namespace Evteno
     private int ContaConsole()
     {
       OleDbConnection oleDbConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER");
-      OleDbCommand oleDbCommand = new OleDbCommand("SELECT * FROM tasti'", oleDbConnection);
+      OleDbCommand oleDbCommand = new OleDbCommand("SELECT * FROM tasti", oleDbConnection);
       oleDbConnection.Open();
       OleDbDataReader reader = oleDbCommand.ExecuteReader();
       // Returns a bit mask of zones, with bit 0 always set. Each key that has both an ip and a

@@ -1,0 +1,22 @@
+#!/bin/bash
+# Starts a program with the simulated devices, in the private network namespace, on $DISPLAY.
+#   bash start.sh scan            the device scan tool
+#   bash start.sh evteno [arg]    the Evteno console (arg: en, de, fr, pt, es or log)
+set -e
+cd "$(dirname "$0")"
+dotnet build -v q -nologo stubs/device/device.csproj
+dotnet build -v q -nologo 001_Evteno/Evteno.csproj
+bash stubs/netns.sh
+mkdir -p run/devices
+ip netns exec evteno mono stubs/device/bin/Debug/net48/device.exe stubs/device/devices.txt run/devices &
+devices=$!
+trap 'kill $devices' EXIT
+sleep 2
+case "$1" in
+scan)
+    ip netns exec evteno mono 002_scan/bin/Debug/net48/scan.exe ;;
+evteno)
+    cd 001_Evteno/bin/Debug/net48
+    mkdir -p c:/evteno
+    ip netns exec evteno env MONO_IOMAP=all mono Evteno.exe $2 ;;
+esac
