@@ -1,0 +1,195 @@
+// Device stand-in: simulates the network devices (intercoms) that 001_Evteno and 002_scan drive,
+// on 127.x addresses inside the evteno network namespace. Usage: mono device.exe <settings file> <state folder>
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Mono.Unix;
+
+namespace device
+{
+    class Device
+    {
+        public Dictionary<string, string> S = new Dictionary<string, string>();
+        public string Dir;
+        public IPAddress Ip, Mask;
+        public byte[] Mac;
+
+        public string Get(string k) { string v; return S.TryGetValue(k, out v) ? v : ""; }
+        public string Name { get { return Get("name"); } }
+
+        public string Read(string f, string def)
+        {
+            string p = Path.Combine(Dir, f);
+            return File.Exists(p) ? File.ReadAllText(p).Trim() : def;
+        }
+        public void Write(string f, string v) { File.WriteAllText(Path.Combine(Dir, f), v + "\n"); }
+
+        // Discovery answer: fixed-width NUL-padded ASCII record.
+        public byte[] Record()
+        {
+            byte[] r = new byte[313];
+            Put(r, 0, 20, Name); Put(r, 20, 10, Get("serial")); Put(r, 30, 10, Get("version"));
+            Put(r, 40, 16, Ip.ToString()); Put(r, 56, 16, Mask.ToString()); Put(r, 72, 17, Get("mac"));
+            Put(r, 89, 200, Get("description")); Put(r, 289, 16, Get("stream")); Put(r, 305, 6, Get("port"));
+            Put(r, 312, 1, Get("streams"));
+            return r;
+        }
+        static void Put(byte[] r, int at, int len, string v)
+        {
+            byte[] b = Encoding.ASCII.GetBytes(v);
+            Array.Copy(b, 0, r, at, Math.Min(len, b.Length));
+        }
+
+        // Sends a UDP answer from the device's own address to the scanners' group.
+        public void Answer(byte[] b)
+        {
+            try
+            {
+                using (UdpClient u = new UdpClient(new IPEndPoint(Ip, 0)))
+                    u.Send(b, b.Length, new IPEndPoint(IPAddress.Parse("224.0.5.129"), 5151));
+            }
+            catch (Exception e) { Console.WriteLine(Name + ": udp answer failed: " + e.Message); }
+        }
+
+        public void Start() { }
+        public void Stop() { }
+    }
+
+    static class Program
+    {
+        static List<Device> devices = new List<Device>();
+
+        static int Main(string[] args)
+        {
+            if (args.Length != 2)
+            {
+                Console.WriteLine("usage: mono device.exe <settings file> <state folder>");
+                return 1;
+            }
+            Load(args[0], args[1]);
+            foreach (Device d in devices)
+                d.Start();
+            Thread t = new Thread(Udp);
+            t.IsBackground = true;
+            t.Start();
+
+            // Stop on stdin close, unless stdin is /dev/null or missing (started in the background).
+            string fd0 = null;
+            try { fd0 = UnixPath.ReadLink("/proc/self/fd/0"); } catch (Exception) { }
+            if (fd0 != null && fd0 != "/dev/null")
+            {
+                Thread s = new Thread(() => { while (Console.In.ReadLine() != null) { } Exit(); });
+                s.IsBackground = true;
+                s.Start();
+            }
+            UnixSignal.WaitAny(new UnixSignal[] { new UnixSignal(Mono.Unix.Native.Signum.SIGTERM), new UnixSignal(Mono.Unix.Native.Signum.SIGINT) });
+            Exit();
+            return 0;
+        }
+
+        static void Exit()
+        {
+            lock (devices)
+            {
+                foreach (Device d in devices)
+                    d.Stop();
+                Console.WriteLine("stopped");
+                Environment.Exit(0);
+            }
+        }
+
+        // Settings: blocks of key=value lines, one block per device, separated by blank lines; # starts a comment.
+        static void Load(string file, string state)
+        {
+            Device d = null;
+            foreach (string raw in File.ReadAllLines(file).Concat(new[] { "" }))
+            {
+                string l = raw.Trim();
+                if (l.StartsWith("#"))
+                    continue;
+                if (l == "")
+                {
+                    if (d != null)
+                    {
+                        d.Ip = IPAddress.Parse(d.Get("ip"));
+                        d.Mask = IPAddress.Parse(d.Get("mask"));
+                        d.Mac = d.Get("mac").Split(' ').Select(x => Convert.ToByte(x, 16)).ToArray();
+                        d.Dir = Path.GetFullPath(Path.Combine(state, d.Get("serial")));
+                        Directory.CreateDirectory(Path.Combine(d.Dir, "tmp"));
+                        Directory.CreateDirectory(Path.Combine(d.Dir, "root"));
+                        d.Write("password", d.Read("password", d.Get("password")));
+                        devices.Add(d);
+                    }
+                    d = null;
+                    continue;
+                }
+                int i = l.IndexOf('=');
+                if (i < 0)
+                    continue;
+                if (d == null)
+                    d = new Device();
+                d.S[l.Substring(0, i).Trim()] = l.Substring(i + 1).Trim();
+            }
+        }
+
+        static Device Find(byte[] m, int at)
+        {
+            return devices.FirstOrDefault(d => m.Length >= at + 6 && d.Mac.SequenceEqual(m.Skip(at).Take(6)));
+        }
+
+        // Discovery and set-up on UDP 5150 (group 224.0.5.128); answers go to 224.0.5.129:5151.
+        static void Udp()
+        {
+            UdpClient u = new UdpClient();
+            u.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            u.Client.Bind(new IPEndPoint(IPAddress.Any, 5150));
+            u.JoinMulticastGroup(IPAddress.Parse("224.0.5.128"), IPAddress.Loopback);
+            Console.WriteLine("udp 0.0.0.0:5150 group 224.0.5.128");
+            while (true)
+            {
+                IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                byte[] m = u.Receive(ref from);
+                string t = Encoding.ASCII.GetString(m);
+                lock (devices)
+                {
+                    if (t.StartsWith("TEMASCAN"))
+                    {
+                        foreach (Device d in devices)
+                            d.Answer(d.Record());
+                    }
+                    else if (t.StartsWith("PWDRESET"))
+                    {
+                        Device d = Find(m, 8);
+                        if (d == null)
+                            continue;
+                        d.Write("password", d.Get("password"));
+                        Console.WriteLine(d.Name + ": web password reset to default");
+                        d.Answer(Encoding.ASCII.GetBytes("OK"));
+                    }
+                    else if (t.StartsWith("NET") && m.Length >= 18)
+                    {
+                        Device d = Find(m, 3);
+                        if (d == null)
+                            continue;
+                        d.Answer(Encoding.ASCII.GetBytes("OK"));
+                        if (m[9] != 1)
+                        {
+                            Console.WriteLine(d.Name + ": DHCP, keeps " + d.Ip);
+                            continue;
+                        }
+                        d.Stop();
+                        d.Ip = new IPAddress(m.Skip(10).Take(4).ToArray());
+                        d.Mask = new IPAddress(m.Skip(14).Take(4).ToArray());
+                        Console.WriteLine(d.Name + ": new address " + d.Ip + " mask " + d.Mask);
+                        d.Start();
+                    }
+                }
+            }
+        }
+    }
+}
