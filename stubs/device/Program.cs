@@ -56,8 +56,102 @@ namespace device
             catch (Exception e) { Console.WriteLine(Name + ": udp answer failed: " + e.Message); }
         }
 
-        public void Start() { }
-        public void Stop() { }
+        List<TcpListener> listeners = new List<TcpListener>();
+        int[] relayOn = new int[3];
+
+        // Opens the TCP services on the current address.
+        public void Start()
+        {
+            foreach (int port in new int[] { 6000 })
+            {
+                TcpListener l = new TcpListener(Ip, port);
+                try { l.Start(); }
+                catch (Exception e) { Console.WriteLine(Name + ": tcp " + Ip + ":" + port + " failed: " + e.Message); continue; }
+                listeners.Add(l);
+                Console.WriteLine(Name + ": tcp " + Ip + ":" + port);
+                new Thread(() => Accept(l, port)) { IsBackground = true }.Start();
+            }
+        }
+
+        public void Stop()
+        {
+            foreach (TcpListener l in listeners)
+                l.Stop();
+            listeners.Clear();
+        }
+
+        void Accept(TcpListener l, int port)
+        {
+            while (true)
+            {
+                TcpClient c;
+                try { c = l.AcceptTcpClient(); }
+                catch (Exception) { return; }
+                new Thread(() =>
+                {
+                    try
+                    {
+                        if (port == 6000)
+                            Control(c);
+                    }
+                    catch (Exception e) { Console.WriteLine(Name + ": port " + port + ": " + e.Message); }
+                }) { IsBackground = true }.Start();
+            }
+        }
+
+        // TCP 6000: one command, one reply, then the connection closes.
+        void Control(TcpClient c)
+        {
+            using (c)
+            {
+                NetworkStream s = c.GetStream();
+                s.ReadTimeout = 5000;
+                byte[] b = new byte[256];
+                string cmd = Encoding.ASCII.GetString(b, 0, s.Read(b, 0, b.Length));
+                string a;
+                lock (this)
+                    a = Command(cmd);
+                byte[] r = Encoding.ASCII.GetBytes(a);
+                s.Write(r, 0, r.Length);
+            }
+        }
+
+        string Command(string cmd)
+        {
+            if (cmd.StartsWith("N"))
+                return "SIP extension:" + Get("extension") + "\nName: " + Name + "\nSerial: " + Get("serial") + "\nVersion: " + Get("version") +
+                    "\nAddress: " + Ip + " / " + Mask + "\nMAC: " + Get("mac") + "\nDescription: " + Get("description");
+            int t;
+            if (cmd.Length < 3 || !int.TryParse(cmd.Substring(1, 2), out t))
+                return "ERR";
+            if (cmd[0] == '+' || cmd[0] == '-' || cmd[0] == 'v')
+            {
+                int v = int.Parse(Read("volume", "5"));
+                v = Math.Max(0, Math.Min(9, v + (cmd[0] == '+' ? 1 : cmd[0] == '-' ? -1 : 0)));
+                Write("volume", v.ToString());
+                return v.ToString();
+            }
+            if (cmd[0] == '1' || cmd[0] == '2')
+            {
+                int n = cmd[0] - '0';
+                int on = ++relayOn[n];
+                Write("relay" + n, t > 0 ? "1" : "0");
+                Console.WriteLine(Name + ": relay " + n + (t > 0 ? " on for " + t + " s" : " off"));
+                if (t > 0)
+                    new Thread(() =>
+                    {
+                        Thread.Sleep(t * 1000);
+                        lock (this)
+                            if (relayOn[n] == on)
+                            {
+                                Write("relay" + n, "0");
+                                Console.WriteLine(Name + ": relay " + n + " off");
+                            }
+                    }) { IsBackground = true }.Start();
+                return "OK";
+            }
+            return "ERR";
+        }
     }
 
     static class Program
@@ -99,7 +193,8 @@ namespace device
                 foreach (Device d in devices)
                     d.Stop();
                 Console.WriteLine("stopped");
-                Environment.Exit(0);
+                Console.Out.Flush();
+                Mono.Unix.Native.Syscall._exit(0);
             }
         }
 
@@ -123,6 +218,9 @@ namespace device
                         Directory.CreateDirectory(Path.Combine(d.Dir, "tmp"));
                         Directory.CreateDirectory(Path.Combine(d.Dir, "root"));
                         d.Write("password", d.Read("password", d.Get("password")));
+                        d.Write("volume", d.Read("volume", d.Get("volume") == "" ? "5" : d.Get("volume")));
+                        d.Write("relay1", "0");
+                        d.Write("relay2", "0");
                         devices.Add(d);
                     }
                     d = null;
