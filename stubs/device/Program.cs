@@ -2,6 +2,8 @@
 // on 127.x addresses inside the evteno network namespace. Usage: mono device.exe <settings file> <state folder>
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -57,12 +59,14 @@ namespace device
         }
 
         List<TcpListener> listeners = new List<TcpListener>();
+        List<NetworkStream> callers = new List<NetworkStream>();
+        public bool Door;
         int[] relayOn = new int[3];
 
         // Opens the TCP services on the current address.
         public void Start()
         {
-            foreach (int port in new int[] { 6000 })
+            foreach (int port in new int[] { 6000, 6001, 80, 8080 })
             {
                 TcpListener l = new TcpListener(Ip, port);
                 try { l.Start(); }
@@ -78,6 +82,12 @@ namespace device
             foreach (TcpListener l in listeners)
                 l.Stop();
             listeners.Clear();
+            lock (callers)
+            {
+                foreach (NetworkStream s in callers)
+                    s.Close();
+                callers.Clear();
+            }
         }
 
         void Accept(TcpListener l, int port)
@@ -93,6 +103,10 @@ namespace device
                     {
                         if (port == 6000)
                             Control(c);
+                        else if (port == 6001)
+                            Caller(c);
+                        else
+                            Http(c, port);
                     }
                     catch (Exception e) { Console.WriteLine(Name + ": port " + port + ": " + e.Message); }
                 }) { IsBackground = true }.Start();
@@ -113,6 +127,117 @@ namespace device
                     a = Command(cmd);
                 byte[] r = Encoding.ASCII.GetBytes(a);
                 s.Write(r, 0, r.Length);
+            }
+        }
+
+        // TCP 6001: the client stays connected and hears "CALL" / "END" when the door button is pressed / released.
+        void Caller(TcpClient c)
+        {
+            lock (callers)
+            {
+                callers.Add(c.GetStream());
+                if (Door)
+                    Notify(c.GetStream(), "CALL");
+            }
+        }
+
+        public void Notify(string msg)
+        {
+            lock (callers)
+                foreach (NetworkStream s in callers.ToArray())
+                    Notify(s, msg);
+        }
+
+        void Notify(NetworkStream s, string msg)
+        {
+            try { s.Write(Encoding.ASCII.GetBytes(msg), 0, msg.Length); }
+            catch (Exception) { s.Close(); callers.Remove(s); }
+        }
+
+        // HTTP 80 (web page, backup; Basic auth) and 8080 (camera snapshot), one request per connection.
+        void Http(TcpClient c, int port)
+        {
+            using (c)
+            {
+                NetworkStream s = c.GetStream();
+                s.ReadTimeout = 5000;
+                StringBuilder head = new StringBuilder();
+                while (!head.ToString().EndsWith("\r\n\r\n"))
+                {
+                    int b = s.ReadByte();
+                    if (b < 0)
+                        return;
+                    head.Append((char)b);
+                }
+                string[] lines = head.ToString().Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] rq = lines[0].Split(' ');
+                Dictionary<string, string> h = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                foreach (string l in lines.Skip(1))
+                    if (l.IndexOf(':') > 0)
+                        h[l.Substring(0, l.IndexOf(':')).Trim()] = l.Substring(l.IndexOf(':') + 1).Trim();
+                string v;
+                byte[] body = new byte[h.TryGetValue("Content-Length", out v) ? int.Parse(v) : 0];
+                for (int n = 0, r; n < body.Length; n += r)
+                    if ((r = s.Read(body, n, body.Length - n)) == 0)
+                        break;
+                string path = rq.Length > 1 ? rq[1] : "/";
+                string backup = Path.Combine(Dir, "backup.txt");
+
+                if (port == 8080)
+                {
+                    if (path.Contains("action=snapshot"))
+                        Reply(s, "200 OK", "image/jpeg", Snapshot());
+                    else
+                        Reply(s, "404 Not Found", "text/plain", Encoding.ASCII.GetBytes("not found\n"));
+                    return;
+                }
+                string auth = "Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes(Get("user") + ":" + Read("password", "")));
+                if (!h.TryGetValue("Authorization", out v) || v != auth)
+                    Reply(s, "401 Unauthorized", "text/html", Encoding.ASCII.GetBytes("<html><body>401 Unauthorized</body></html>\n"),
+                        "WWW-Authenticate: Basic realm=\"" + Name + "\"\r\n");
+                else if (rq[0] == "POST" && path.StartsWith("/cgi-bin/system.cgi"))
+                {
+                    if (Encoding.ASCII.GetString(body).Contains("SYS_OPERAZIONE=backup"))
+                    {
+                        lock (this)
+                            File.WriteAllText(backup, "name=" + Name + "\nserial=" + Get("serial") + "\nversion=" + Get("version") +
+                                "\nip=" + Ip + "\nmask=" + Mask + "\nmac=" + Get("mac") + "\ndescription=" + Get("description") +
+                                "\nextension=" + Get("extension") + "\nvolume=" + Read("volume", "5") + "\n");
+                        Console.WriteLine(Name + ": backup written");
+                    }
+                    Reply(s, "200 OK", "text/html", Encoding.ASCII.GetBytes("<html><body>OK</body></html>\n"));
+                }
+                else if (path == "/backup.txt" && File.Exists(backup))
+                    Reply(s, "200 OK", "text/plain", File.ReadAllBytes(backup));
+                else if (path == "/")
+                    Reply(s, "200 OK", "text/html", Encoding.ASCII.GetBytes("<html><head><title>" + Name + "</title></head><body><h1>" + Name +
+                        "</h1><p>" + Get("description") + "</p><p>S/N " + Get("serial") + " - v. " + Get("version") + "</p></body></html>\n"));
+                else
+                    Reply(s, "404 Not Found", "text/plain", Encoding.ASCII.GetBytes("not found\n"));
+            }
+        }
+
+        static void Reply(NetworkStream s, string status, string type, byte[] body, string extra = "")
+        {
+            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Type: " + type + "\r\nContent-Length: " + body.Length +
+                "\r\nConnection: close\r\n" + extra + "\r\n");
+            s.Write(head, 0, head.Length);
+            s.Write(body, 0, body.Length);
+        }
+
+        // Camera picture drawn at request time: device name and current time.
+        byte[] Snapshot()
+        {
+            using (Bitmap bmp = new Bitmap(320, 240))
+            using (Graphics g = Graphics.FromImage(bmp))
+            using (Font f = new Font(FontFamily.GenericSansSerif, 16))
+            using (MemoryStream m = new MemoryStream())
+            {
+                g.Clear(Color.DarkSlateGray);
+                g.DrawString(Name + " - " + Get("description"), f, Brushes.White, 10, 90);
+                g.DrawString(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), f, Brushes.White, 10, 120);
+                bmp.Save(m, ImageFormat.Jpeg);
+                return m.ToArray();
             }
         }
 
@@ -169,6 +294,9 @@ namespace device
             foreach (Device d in devices)
                 d.Start();
             Thread t = new Thread(Udp);
+            t.IsBackground = true;
+            t.Start();
+            t = new Thread(DoorPoll);
             t.IsBackground = true;
             t.Start();
 
@@ -232,6 +360,25 @@ namespace device
                 if (d == null)
                     d = new Device();
                 d.S[l.Substring(0, i).Trim()] = l.Substring(i + 1).Trim();
+            }
+        }
+
+        // Door button: the file "door" in the device folder; appears = pressed (CALL), removed = released (END).
+        static void DoorPoll()
+        {
+            while (true)
+            {
+                lock (devices)
+                    foreach (Device d in devices)
+                    {
+                        bool p = File.Exists(Path.Combine(d.Dir, "door"));
+                        if (p == d.Door)
+                            continue;
+                        d.Door = p;
+                        Console.WriteLine(d.Name + ": door " + (p ? "CALL" : "END"));
+                        d.Notify(p ? "CALL" : "END");
+                    }
+                Thread.Sleep(200);
             }
         }
 
