@@ -2,6 +2,7 @@
 // on 127.x addresses inside the evteno network namespace. Usage: mono device.exe <settings file> <state folder>
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -61,6 +62,7 @@ namespace device
         List<TcpListener> listeners = new List<TcpListener>();
         List<NetworkStream> callers = new List<NetworkStream>();
         public bool Door;
+        Process sshd;
         int[] relayOn = new int[3];
 
         // Opens the TCP services on the current address.
@@ -75,6 +77,10 @@ namespace device
                 Console.WriteLine(Name + ": tcp " + Ip + ":" + port);
                 new Thread(() => Accept(l, port)) { IsBackground = true }.Start();
             }
+            // SSH 22: OpenSSH through sshd.sh (beside device.exe).
+            sshd = Process.Start(new ProcessStartInfo("sh", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sshd.sh") +
+                "\" " + Ip + " \"" + Dir + "\"") { UseShellExecute = false });
+            Console.WriteLine(Name + ": ssh " + Ip + ":22");
         }
 
         public void Stop()
@@ -82,6 +88,11 @@ namespace device
             foreach (TcpListener l in listeners)
                 l.Stop();
             listeners.Clear();
+            if (sshd != null && !sshd.HasExited)
+            {
+                Mono.Unix.Native.Syscall.kill(sshd.Id, Mono.Unix.Native.Signum.SIGTERM);
+                sshd.WaitForExit(2000);
+            }
             lock (callers)
             {
                 foreach (NetworkStream s in callers)

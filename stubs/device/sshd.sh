@@ -14,5 +14,6 @@ printf '%s\n' "ListenAddress $ip:22" "HostKey /etc/ssh/ssh_host_ed25519_key" "Pe
 exec unshare -m sh -c 'mount --bind "$1/shadow" /etc/shadow &&
 	mount --bind "$1/sshd_config" /etc/ssh/sshd_config &&
 	mount --bind "$1/ssh_host_ed25519_key" /etc/ssh/ssh_host_ed25519_key &&
+	mount --bind "$1/ssh_host_ed25519_key.pub" /etc/ssh/ssh_host_ed25519_key.pub &&
 	mount --bind "$1/root" /root && mount --bind "$1/tmp" /tmp &&
 	exec /usr/sbin/sshd -D -f /etc/ssh/sshd_config' sh "$d"
