@@ -211,21 +211,26 @@ namespace device
                     if (Encoding.ASCII.GetString(body).Contains("SYS_OPERAZIONE=backup"))
                     {
                         lock (this)
-                            File.WriteAllText(backup, "name=" + Name + "\nserial=" + Get("serial") + "\nversion=" + Get("version") +
-                                "\nip=" + Ip + "\nmask=" + Mask + "\nmac=" + Get("mac") + "\ndescription=" + Get("description") +
-                                "\nextension=" + Get("extension") + "\nvolume=" + Read("volume", "5") + "\n");
+                            File.WriteAllText(backup, Config());
                         Console.WriteLine(Name + ": backup written");
                     }
                     Reply(s, "200 OK", "text/html", Encoding.ASCII.GetBytes("<html><body>OK</body></html>\n"));
                 }
-                else if (path == "/backup.txt" && File.Exists(backup))
-                    Reply(s, "200 OK", "text/plain", File.ReadAllBytes(backup));
+                else if (path == "/backup.txt")    // before the first backup: the current configuration
+                    Reply(s, "200 OK", "text/plain", File.Exists(backup) ? File.ReadAllBytes(backup) : Encoding.ASCII.GetBytes(Config()));
                 else if (path == "/")
                     Reply(s, "200 OK", "text/html", Encoding.ASCII.GetBytes("<html><head><title>" + Name + "</title></head><body><h1>" + Name +
                         "</h1><p>" + Get("description") + "</p><p>S/N " + Get("serial") + " - v. " + Get("version") + "</p></body></html>\n"));
                 else
                     Reply(s, "404 Not Found", "text/plain", Encoding.ASCII.GetBytes("not found\n"));
             }
+        }
+
+        string Config()
+        {
+            return "name=" + Name + "\nserial=" + Get("serial") + "\nversion=" + Get("version") + "\nip=" + Ip + "\nmask=" + Mask +
+                "\nmac=" + Get("mac") + "\ndescription=" + Get("description") + "\nextension=" + Get("extension") +
+                "\nvolume=" + Read("volume", "5") + "\n";
         }
 
         static void Reply(NetworkStream s, string status, string type, byte[] body, string extra = "")
