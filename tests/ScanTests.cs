@@ -7,7 +7,7 @@ namespace Tests
     // The scan tool (002_scan) against the simulated devices of stubs/device/devices.txt.
     public class ScanTests
     {
-        const string Mac15 = "00 50 C2 0A 0B 0C";
+        const string Mac15 = "00 1E C0 0A 0B 0C";
 
         static ListView Scan(scan.formMain f)
         {
