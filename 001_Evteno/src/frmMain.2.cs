@@ -680,6 +680,7 @@ namespace Evteno
 				if (dev.ElementAt(i).mac.StartsWith("40 A3 6B") && ((privilegi & 1) == 1))
 				{
 					btnChange.Visible = true;
+					btnChange.Tag = dev.ElementAt(i).mac;
 				}
 				else
 				{
