@@ -4,7 +4,7 @@
 -- it holds a port for frmConf; upgradeDB's own CREATE TABLE stream then fails and is skipped.
 CREATE TABLE generale ([user] TEXT(50), [splitleft] INTEGER);
 CREATE TABLE utenti ([user] TEXT(50), [password] TEXT(50), [descrizione] TEXT(50), [privilegi] INTEGER);
-CREATE TABLE microfono ([user] TEXT(50));
+CREATE TABLE microfono ([user] TEXT(50), [ip] TEXT(50), [port] TEXT(50), [qualita] INTEGER);
 CREATE TABLE stream ([streamip] TEXT(50), [streamport] INTEGER, [qualita] INTEGER);
 INSERT INTO utenti ([user], [password], [descrizione], [privilegi]) VALUES ('admin', 'admin', 'Amministratore', 255);
 INSERT INTO generale ([user], [splitleft]) VALUES ('admin', 250);
