@@ -18,5 +18,7 @@ scan)
 evteno)
     cd 001_Evteno/bin/Debug/net48
     mkdir -p c:/evteno
+    # Mono maps backslashes when it opens a file, not in File.Exists: the literal name points at the copy.
+    [ -e c:/evteno/evteno.mdb ] && ln -sfn c:/evteno/evteno.mdb 'c:\evteno\evteno.mdb'
     ip netns exec evteno env MONO_IOMAP=all mono Evteno.exe $2 ;;
 esac

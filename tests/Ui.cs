@@ -4,11 +4,16 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     // Drives the programs' own handlers the way a click does, and answers the message boxes they open.
     static class Ui
     {
+        // Credentials typed into each login dialog that opens, in order; none left: Cancel.
+        public static Queue<string[]> Logins = new Queue<string[]>();
+
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         public static T Get<T>(object o, string name)
@@ -35,6 +40,15 @@ namespace Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
+                    if (f.GetType().Name == "formLogin" && f.Visible)
+                    {
+                        if (Logins.Count == 0) { f.Close(); continue; }
+                        string[] login = Logins.Dequeue();
+                        Get<TextBox>(f, "textUser").Text = login[0];
+                        Get<TextBox>(f, "textPassword").Text = login[1];
+                        f.GetType().GetMethod("btnOk_Click", All).Invoke(f, new object[] { f, EventArgs.Empty });
+                        continue;
+                    }
                     if (f.GetType().Name != "MessageBoxForm") continue;
                     string text = f.Text;
                     foreach (FieldInfo fi in f.GetType().GetFields(All))

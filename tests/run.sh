@@ -11,4 +11,4 @@ ip netns exec evteno mono stubs/device/bin/Debug/net48/device.exe stubs/device/d
 devices=$!
 trap 'kill $devices; wait $devices' EXIT
 sleep 2
-ip netns exec evteno dotnet test --no-build tests/Tests.csproj
+ip netns exec evteno env MONO_IOMAP=all dotnet test --no-build tests/Tests.csproj

@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using Evteno;
+
+namespace Tests
+{
+    // Evteno as Program starts it: a program folder holding the shipped evteno.mdb, the database copied
+    // on first start to c:\evteno (MONO_IOMAP=all maps it to the folder "c:" beside it), the devices'
+    // state in DEVICE_STATE.
+    static class Program
+    {
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "evteno-tests-" + Guid.NewGuid().ToString("N"));
+
+        static Program()
+        {
+            string built = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_Evteno/bin/Debug/net48/evteno.mdb");
+            Directory.CreateDirectory(Path.Combine(Folder, "c:/evteno"));
+            File.Copy(built, Path.Combine(Folder, "evteno.mdb"));
+            Environment.CurrentDirectory = Folder;
+        }
+
+        public static string Database { get { return Path.Combine(Folder, "c:/evteno/evteno.mdb"); } }
+
+        public static string Device(string serial, string file)
+        {
+            return Path.Combine(Environment.GetEnvironmentVariable("DEVICE_STATE"), serial, file);
+        }
+
+        public static frmMain New(params string[] args)
+        {
+            // Mono maps backslashes when it opens a file, not in File.Exists: as start.sh does, the literal
+            // name points at the copy once there is one.
+            Mono.Unix.UnixSymbolicLinkInfo literal = new Mono.Unix.UnixSymbolicLinkInfo(Path.Combine(Folder, "c:\\evteno\\evteno.mdb"));
+            if (File.Exists(Database) && !literal.Exists)
+                literal.CreateSymbolicLinkTo("c:/evteno/evteno.mdb");
+            return new frmMain(args);
+        }
+
+        // frmMain started and logged in as the given user.
+        public static frmMain Start(string user = "admin", string password = "admin", params string[] args)
+        {
+            frmMain f = New(args);
+            Ui.Logins.Enqueue(new[] { user, password });
+            Ui.Click(f, "frmMain_Load");
+            return f;
+        }
+    }
+}
