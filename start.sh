@@ -6,19 +6,20 @@ set -e
 cd "$(dirname "$0")"
 dotnet build -v q -nologo stubs/device/device.csproj
 dotnet build -v q -nologo 001_Evteno/Evteno.csproj
+export NETNS=${NETNS:-evteno}
 bash stubs/netns.sh
 mkdir -p run/devices
-ip netns exec evteno mono stubs/device/bin/Debug/net48/device.exe stubs/device/devices.txt run/devices &
+ip netns exec $NETNS mono stubs/device/bin/Debug/net48/device.exe stubs/device/devices.txt run/devices &
 devices=$!
 trap 'kill $devices' EXIT
 sleep 2
 case "$1" in
 scan)
-    ip netns exec evteno mono 002_scan/bin/Debug/net48/scan.exe ;;
+    ip netns exec $NETNS mono 002_scan/bin/Debug/net48/scan.exe ;;
 evteno)
     cd 001_Evteno/bin/Debug/net48
     mkdir -p c:/evteno
     # Mono maps backslashes when it opens a file, not in File.Exists: the literal name points at the copy.
     [ -e c:/evteno/evteno.mdb ] && ln -sfn c:/evteno/evteno.mdb 'c:\evteno\evteno.mdb'
-    ip netns exec evteno env MONO_IOMAP=all mono Evteno.exe $2 ;;
+    ip netns exec $NETNS env MONO_IOMAP=all mono Evteno.exe $2 ;;
 esac

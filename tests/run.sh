@@ -5,10 +5,11 @@ set -e
 cd "$(dirname "$0")/.."
 dotnet build -nologo stubs/device/device.csproj
 dotnet build -nologo tests/Tests.csproj
+export NETNS=${NETNS:-evteno}
 bash stubs/netns.sh
 export DEVICE_STATE=$(mktemp -d)
-ip netns exec evteno mono stubs/device/bin/Debug/net48/device.exe stubs/device/devices.txt $DEVICE_STATE &
+ip netns exec $NETNS mono stubs/device/bin/Debug/net48/device.exe stubs/device/devices.txt $DEVICE_STATE &
 devices=$!
 trap 'kill $devices; wait $devices' EXIT
 sleep 2
-ip netns exec evteno env MONO_IOMAP=all dotnet test --no-build tests/Tests.csproj
+ip netns exec $NETNS env MONO_IOMAP=all dotnet test --no-build tests/Tests.csproj
