@@ -33,7 +33,6 @@ this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 // 
 // formCalling
 // 
-this.ClientSize = new System.Drawing.Size(240, 60);
 this.ControlBox = false;
 this.Controls.Add(this.label1);
 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
@@ -41,6 +40,7 @@ this.Name = "formCalling";
 this.ShowInTaskbar = false;
 this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 this.Text = "Evteno";
+this.ClientSize = new System.Drawing.Size(240, 60);
 this.TopMost = true;
 this.ResumeLayout(false);
 }

@@ -244,10 +244,10 @@ this.btnAnnulla.Click += new System.EventHandler(this.btnAnnulla_Click);
 // 
 this.AcceptButton = this.btnOk;
 this.CancelButton = this.btnAnnulla;
-this.ClientSize = new System.Drawing.Size(380, 236);
 this.Controls.AddRange(new System.Windows.Forms.Control[] { this.label1, this.label2, this.label3, this.label4, this.label5,
 this.textDescrizione, this.textIndirizzo, this.textInterno, this.numRele, this.numLampada, this.checkPortiere, this.btnAnnulla, this.btnOk });
 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+this.ClientSize = new System.Drawing.Size(380, 236);
 this.MaximizeBox = false;
 this.MinimizeBox = false;
 this.Name = "formConfVideo";

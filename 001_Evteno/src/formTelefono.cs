@@ -301,10 +301,10 @@ this.btnChiama.Click += new System.EventHandler(this.btnChiama_Click);
 // 
 this.AcceptButton = this.btnChiama;
 this.CancelButton = this.btnAnnulla;
-this.ClientSize = new System.Drawing.Size(453, 349);
 this.Controls.AddRange(new System.Windows.Forms.Control[] { this.label1, this.textNumero, this.label2, this.textDescrizione, this.btnAggiungi,
 this.label3, this.listRubrica, this.label4, this.listHistory, this.btnElimina, this.btnAnnulla, this.btnChiama });
 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+this.ClientSize = new System.Drawing.Size(453, 349);
 this.MaximizeBox = false;
 this.MinimizeBox = false;
 this.Name = "formTelefono";

@@ -90,7 +90,6 @@ this.btnHangup.Click += new System.EventHandler(this.btnHangup_Click);
 // 
 // frmHangup
 // 
-this.ClientSize = new System.Drawing.Size(160, 52);
 this.ControlBox = false;
 this.Controls.Add(this.btnHangup);
 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
@@ -99,6 +98,7 @@ this.Name = "frmHangup";
 this.ShowInTaskbar = false;
 this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 this.Text = "Evteno";
+this.ClientSize = new System.Drawing.Size(160, 52);
 this.TopMost = true;
 this.Load += new System.EventHandler(this.frmHangup_Load);
 this.VisibleChanged += new System.EventHandler(this.frmHangup_VisibleChanged);

@@ -88,13 +88,13 @@ this.btnRifiuta.Click += new System.EventHandler(this.btnRifiuta_Click);
 // 
 // frmIncoming
 // 
-this.ClientSize = new System.Drawing.Size(320, 138);
 this.ControlBox = false;
 this.Controls.AddRange(new System.Windows.Forms.Control[] { this.label1, this.labelFrom, this.btnRispondi, this.btnRifiuta });
 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 this.Name = "frmIncoming";
 this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 this.Text = "Chiamata";
+this.ClientSize = new System.Drawing.Size(320, 138);
 this.TopMost = true;
 this.Load += new System.EventHandler(this.frmIncoming_Load);
 this.ResumeLayout(false);
