@@ -42,9 +42,6 @@ namespace Evteno
 			try
 			{
 				label1.Text = RM.GetString ("descrizione");
-				label2.Text = RM.GetString ("indirizzo");
-				label4.Text = RM.GetString ("trel1");
-				label5.Text = RM.GetString ("trel2");
 				btnAnnulla.Text = RM.GetString ("annulla");
 			}
 			catch (Exception) {}
