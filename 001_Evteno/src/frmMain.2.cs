@@ -755,22 +755,26 @@ namespace Evteno
 
 				if (timRele1 > 0) 
 				{
+					this.btnRele1.BackColor = Color.Green;
 					this.btnRele1.UseVisualStyleBackColor = false;
 					this.btnRele1.ForeColor = Color.White;
 				}
 				else 
 				{
+					this.btnRele1.ResetBackColor();
 					this.btnRele1.UseVisualStyleBackColor = true;
 					this.btnRele1.ForeColor = Color.Black;
 				}
 			
 				if (timRele2 > 0) 
 				{
+					this.btnRele2.BackColor = Color.Green;
 					this.btnRele2.UseVisualStyleBackColor = false;
 					this.btnRele2.ForeColor = Color.White;
 				}
 				else 
 				{
+					this.btnRele2.ResetBackColor();
 					this.btnRele2.UseVisualStyleBackColor = true;
 					this.btnRele2.ForeColor = Color.Black;
 				}

@@ -460,6 +460,7 @@ namespace Evteno
         --this.timRele1;
         if (this.timRele1 == 0)
         {
+          this.btnRele1.ResetBackColor();
           this.btnRele1.UseVisualStyleBackColor = true;
           this.btnRele1.ForeColor = Color.Black;
         }
@@ -469,6 +470,7 @@ namespace Evteno
         --this.timRele2;
         if (this.timRele2 == 0)
         {
+          this.btnRele2.ResetBackColor();
           this.btnRele2.UseVisualStyleBackColor = true;
           this.btnRele2.ForeColor = Color.Black;
         }
@@ -607,6 +609,7 @@ namespace Evteno
           if (this.timRele1 > 0)
           {
             this.StartClient("100", strArray[0], ref oki);
+            this.btnRele1.ResetBackColor();
             this.btnRele1.UseVisualStyleBackColor = true;
             this.btnRele1.ForeColor = Color.Black;
             this.timRele1 = 0;
@@ -617,6 +620,7 @@ namespace Evteno
           else
           {
             this.StartClient(addr1, strArray[0], ref oki);
+            this.btnRele1.BackColor = Color.Green;
             this.btnRele1.UseVisualStyleBackColor = false;
             this.btnRele1.ForeColor = Color.White;
             this.timRele1 = trele1;
@@ -631,6 +635,7 @@ namespace Evteno
         if (this.timRele2 > 0)
         {
           this.StartClient("200", strArray[0], ref oki);
+          this.btnRele2.ResetBackColor();
           this.btnRele2.UseVisualStyleBackColor = true;
           this.btnRele2.ForeColor = Color.Black;
           this.timRele2 = 0;
@@ -640,6 +645,7 @@ namespace Evteno
         else
         {
           this.StartClient(addr2, strArray[0], ref oki);
+          this.btnRele2.BackColor = Color.Green;
           this.btnRele2.UseVisualStyleBackColor = false;
           this.btnRele2.ForeColor = Color.White;
           this.timRele2 = trele2;
