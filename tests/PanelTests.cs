@@ -54,6 +54,8 @@ namespace Tests
         // Mono's file dialogs run as CommonDialog.DialogForm: type the name and press Open/Save.
         static List<string> ClickChoosingFile(frmMain f, string handler, string file)
         {
+            // The dialog opens on the Desktop folder and refuses a file name while that folder is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             return Click(f, handler, null, d => d.GetType().Name == "DialogForm" && Ui.Get<CommonDialog>(d, "owner") is FileDialog, d =>
             {
                 FileDialog fd = (FileDialog)Ui.Get<CommonDialog>(d, "owner");
