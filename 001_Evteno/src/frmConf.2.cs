@@ -68,7 +68,7 @@ namespace Evteno
 
 			// The scroll bar value is used as an offset into the tasti_* arrays. For example, with
 			// keyZone 40 the offset runs from 0 to 39.
-			vScrollBar1.Maximum=frmMain.keyZone-1;
+			vScrollBar1.Maximum=Math.Max(frmMain.keyZone-1,0);
 
 			try
 			{
@@ -347,7 +347,7 @@ namespace Evteno
 		
 		void cmdAnnulla_Click(object sender, System.EventArgs e)
 		{
-			Dispose();
+			Close();
 		}
 
 
@@ -485,7 +485,7 @@ namespace Evteno
 			}
 			iconaallarmi=checkIconaMenu.Checked;
 			Cursor.Current=Cursors.Default;
-			Dispose();
+			Close();
 		}
 
 		/// <summary>

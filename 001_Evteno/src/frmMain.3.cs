@@ -24,7 +24,18 @@ namespace Evteno
         private void upgradeDB()
         {
             OleDb.OleDbConnection cn0 = new OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD");
-            OleDb.OleDbCommand cmd0 = new OleDb.OleDbCommand("ALTER TABLE console ADD wavfile TEXT(250)", cn0);
+            OleDb.OleDbCommand cmd0 = new OleDb.OleDbCommand("CREATE TABLE console ( [user] TEXT(50) DEFAULT \"all\", [qualita] INTEGER, [chime] INTEGER, [boost] BIT, [fplay] BIT, [desc1] TEXT(50), [desc2] TEXT(50), [desc3] TEXT(50), [desc4] TEXT(50), [desc5] TEXT(50), [desc6] TEXT(50), [desc7] TEXT(50), [desc8] TEXT(50), [desc9] TEXT(50), [desc10] TEXT(50), [desc11] TEXT(50), [desc12] TEXT(50), [desc13] TEXT(50), [desc14] TEXT(50), [desc15] TEXT(50), [desc16] TEXT(50), [ip1] TEXT(50), [ip2] TEXT(50), [ip3] TEXT(50), [ip4] TEXT(50), [ip5] TEXT(50), [ip6] TEXT(50), [ip7] TEXT(50), [ip8] TEXT(50), [ip9] TEXT(50), [ip10] TEXT(50), [ip11] TEXT(50), [ip12] TEXT(50), [ip13] TEXT(50), [ip14] TEXT(50), [ip15] TEXT(50), [ip16] TEXT(50), [port1] TEXT(50), [port2] TEXT(50), [port3] TEXT(50), [port4] TEXT(50), [port5] TEXT(50), [port6] TEXT(50), [port7] TEXT(50), [port8] TEXT(50), [port9] TEXT(50), [port10] TEXT(50), [port11] TEXT(50), [port12] TEXT(50), [port13] TEXT(50), [port14] TEXT(50), [port15] TEXT(50), [port16] TEXT(50), [wavfile1] TEXT(250), [wavfile2] TEXT(250), [wavfile3] TEXT(250), [wavfile4] TEXT(250), [wavfile5] TEXT(250), [wavfile6] TEXT(250), [wavfile7] TEXT(250), [wavfile8] TEXT(250), [wavfile9] TEXT(250), [wavfile10] TEXT(250) )", cn0);
+            try
+            {
+                cn0.Open();
+                cmd0.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+            cn0.Close();
+            cmd0 = new OleDb.OleDbCommand("ALTER TABLE console ADD wavfile TEXT(250)", cn0);
             try
             {
                 cn0.Open();
@@ -293,17 +304,6 @@ namespace Evteno
             }
             catch (Exception ex)
             {
-            }
-            cn0.Close();
-            cmd0 = new OleDb.OleDbCommand("CREATE TABLE console ( [user] TEXT(50) DEFAULT \"all\", [qualita] INTEGER, [chime] INTEGER, [boost] BIT, [fplay] BIT, [desc1] TEXT(50), [desc2] TEXT(50), [desc3] TEXT(50), [desc4] TEXT(50), [desc5] TEXT(50), [desc6] TEXT(50), [desc7] TEXT(50), [desc8] TEXT(50), [desc9] TEXT(50), [desc10] TEXT(50), [desc11] TEXT(50), [desc12] TEXT(50), [desc13] TEXT(50), [desc14] TEXT(50), [desc15] TEXT(50), [desc16] TEXT(50), [ip1] TEXT(50), [ip2] TEXT(50), [ip3] TEXT(50), [ip4] TEXT(50), [ip5] TEXT(50), [ip6] TEXT(50), [ip7] TEXT(50), [ip8] TEXT(50), [ip9] TEXT(50), [ip10] TEXT(50), [ip11] TEXT(50), [ip12] TEXT(50), [ip13] TEXT(50), [ip14] TEXT(50), [ip15] TEXT(50), [ip16] TEXT(50), [port1] TEXT(50), [port2] TEXT(50), [port3] TEXT(50), [port4] TEXT(50), [port5] TEXT(50), [port6] TEXT(50), [port7] TEXT(50), [port8] TEXT(50), [port9] TEXT(50), [port10] TEXT(50), [port11] TEXT(50), [port12] TEXT(50), [port13] TEXT(50), [port14] TEXT(50), [port15] TEXT(50), [port16] TEXT(50), [wavfile1] TEXT(250), [wavfile2] TEXT(250), [wavfile3] TEXT(250), [wavfile4] TEXT(250), [wavfile5] TEXT(250), [wavfile6] TEXT(250), [wavfile7] TEXT(250), [wavfile8] TEXT(250), [wavfile9] TEXT(250), [wavfile10] TEXT(250) )", cn0);
-            try
-            {
-                cn0.Open();
-                cmd0.ExecuteNonQuery();
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine(ex.Message);
             }
             cn0.Close();
             cmd0 = new OleDb.OleDbCommand("CREATE TABLE tasti ( [numero] INTEGER, [descrizione] TEXT(50), [ip] TEXT(50), [port] TEXT(50), [sip] TEXT(50) )", cn0);

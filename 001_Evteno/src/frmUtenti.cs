@@ -81,7 +81,7 @@ namespace Evteno
 
 		private void bntAnnulla_Click (object sender, System.EventArgs e)
 		{
-			Dispose();
+			Close();
 		}
 
 		private void checkSalva_CheckedChanged(object sender, System.EventArgs e)
@@ -270,7 +270,7 @@ namespace Evteno
 				oleCmd.ExecuteNonQuery ();
 			}
 			cOleDb.Close ();
-			Dispose ();
+			Close ();
 		}
 
 		private void listUtenti_DoubleClick (object sender, System.EventArgs e)
