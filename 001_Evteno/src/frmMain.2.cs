@@ -151,9 +151,9 @@ namespace Evteno
 			btnTel.Left = btnStop.Left;
 			btnTel.Top = lblAddr.Top - btnTel.Height / 2 + lblAddr.Height / 2;
 
-			// dim is the width to the right of the splitter, minus a 40 px margin; in quad view
-			// each console gets half of it.
-			int dim = this.Width - splitContainer1.SplitterDistance - 40;
+			// dim is the width of the panel right of the splitter (the whole window in video console
+			// mode), minus a 40 px margin; in quad view each console gets half of it.
+			int dim = splitContainer1.Panel2.Width - 40;
 
 			if (!VideoX1)
 			{
@@ -193,7 +193,6 @@ namespace Evteno
 			}
 			else
 			{
-				dim = this.Width - 40;
 				pictureConsole1.Width = dim;
 
 				pictureConsole1.Height = tabPage3.Height - 4; 

@@ -725,7 +725,9 @@ namespace Evteno
             break;
         }
         Bitmap image = (Bitmap) Image.FromStream((Stream) new MemoryStream(buffer, 0, num1));
-        ConsoleImage[n].Image = (Image) image;
+        // Runs on the video console thread: the picture box is set on its own (UI) thread, unless
+        // the door has been given another address meanwhile.
+        ConsoleImage[n].BeginInvoke((MethodInvoker) (() => { if (addr.Equals(indirizzi[n])) ConsoleImage[n].Image = (Image) image; }));
         response.Close();
       }
       catch (Exception ex)

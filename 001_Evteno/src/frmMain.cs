@@ -370,8 +370,10 @@ namespace Evteno
 					toolStripAllarmi.Visible = reader.GetBoolean(reader.GetOrdinal("iconaallarmi"));
 				if (reader.GetValue(reader.GetOrdinal("popup")) != null)
 					PopUp = reader.GetBoolean(reader.GetOrdinal("popup"));
+				// Only adds to the setting read above: in video console mode this is the row that closing
+				// wrote for no user, which must not turn the mode off.
 				if (reader.GetValue(reader.GetOrdinal("videoconsole")) != null)
-					VideoConsole = reader.GetBoolean(reader.GetOrdinal("videoconsole"));
+					VideoConsole |= reader.GetBoolean(reader.GetOrdinal("videoconsole"));
 				if (reader.GetValue(reader.GetOrdinal("videox1")) != null)
 					VideoX1 = reader.GetBoolean(reader.GetOrdinal("videox1"));
 			}
@@ -394,6 +396,8 @@ namespace Evteno
 				// page.
 				tabMain.TabPages.Remove(tabMain.TabPages[0]);
 				tabMain.TabPages.Remove(tabMain.TabPages[0]);
+				// The page left is the selected one, but Mono shows it only when told.
+				tabPage3.Show();
 				privilegi = 65535;
 			}
 			
@@ -565,9 +569,11 @@ namespace Evteno
 			}
 		}
 		
+		// The doors' addresses as the video console thread last read them.
+		static string[] indirizzi = new string[4];
+		
 		static void VideoConsoleThread()
 		{
-			string[] indirizzi = new string[4];
 			while (true)
 			{
 				// The flag is cleared before the read, so a reload requested while reading is kept
