@@ -16,6 +16,9 @@ namespace Tests
             string built = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_Evteno/bin/Debug/net48/evteno.mdb");
             Directory.CreateDirectory(Path.Combine(Folder, "c:/evteno"));
             File.Copy(built, Path.Combine(Folder, "evteno.mdb"));
+            // The SIP stand-in next to Evteno.exe (the test runner's shadow copy), where Mono's DllImport looks,
+            // before any method calling it is compiled; the program uses it only once lpconn.dll is in its folder.
+            File.Copy(Path.Combine(Path.GetDirectoryName(built), "lpconn.dll"), Path.Combine(Path.GetDirectoryName(typeof(frmMain).Assembly.Location), "lpconn.dll"), true);
             Environment.CurrentDirectory = Folder;
         }
 
