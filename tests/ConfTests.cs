@@ -156,7 +156,7 @@ namespace Tests
             Assert.Equal(4, frmMain.trele1);
             Assert.Equal(9, frmMain.trele2);
             Assert.Equal(new[] { "4|9|Hall|127.0.0.9|201|sip" }, Rows("SELECT trele1, trele2, adamdesc, pbx, sipuser, sippassword FROM varie"));
-            Assert.Equal(new[] { "127.0.0.1|True|False|True|True" }, Rows("SELECT ipstream, popup, videoconsole, videox1, autostart FROM generale"));
+            Assert.Equal(new[] { "127.0.0.1|True|False|True|True" }, Rows("SELECT ipstream, popup, videoconsole, videox1, autostart FROM generale WHERE [user]='admin'"));
 
             string[] shown = null;
             Open(main, "toolStripConfigura_Click", f =>
