@@ -30,6 +30,9 @@ namespace Tests
                 Assert.Subset(new System.Collections.Generic.HashSet<string>(names),
                     new System.Collections.Generic.HashSet<string> { "varie", "tasti", "videoconsole", "console", "sequenze", "pulsanti", "rubrica", "history" });
             }
+            // Exit stores the device list's width, and the next start shows that width.
+            Ui.Get<SplitContainer>(f, "splitContainer1").SplitterDistance = 314;
+            Assert.Equal(314, Ui.Get<SplitContainer>(Program.Start(), "splitContainer1").SplitterDistance);
         }
     }
 }

@@ -795,7 +795,14 @@ namespace Evteno
 			IPAddress addr;
 			if (IPAddress.TryParse(vars[0], out addr))
 			{
-				Process.Start("http://" + addr.ToString());
+				try
+				{
+					Process.Start("http://" + addr.ToString());
+				}
+				catch (System.ComponentModel.Win32Exception)
+				{
+					Process.Start("xdg-open", "http://" + addr.ToString()); // Mono 6.8 no longer opens a URL itself
+				}
 			}
 		}
 

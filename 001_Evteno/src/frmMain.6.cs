@@ -146,7 +146,15 @@ namespace Evteno
                     {
                         // A reply can be split across reads or carry several notices, so a marker
                         // cut at the 1024-byte edge can be missed.
-                        int serverData = clientSocket.GetStream().Read(receiveBytes, 0, 1024);
+                        int serverData;
+                        try
+                        {
+                            serverData = clientSocket.GetStream().Read(receiveBytes, 0, 1024);
+                        }
+                        catch (IOException)
+                        {
+                            break; // Closed or reset: this session ends (under Mono an abort comes as an IOException)
+                        }
                         string s = Encoding.UTF8.GetString(receiveBytes,0,serverData);
                         Console.WriteLine($"Message received: \"{s}\"");
                         if (s.Contains("CALL"))
