@@ -172,6 +172,23 @@ namespace Tests
         }
 
         [Fact]
+        public void VolumeOnADeviceThatNeverAnswersGivesUp()
+        {
+            frmMain f = Select(Program.Start(), "AD630S");
+            var silent = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Parse("127.0.0.9"), 6000);
+            silent.Start();
+            // Closing the listener after 15 s resets the connection it never accepted, and so ends a read that waits on.
+            using (new System.Threading.Timer(_ => silent.Stop(), null, 15000, System.Threading.Timeout.Infinite))
+            {
+                C<Label>(f, "lblAddr").Text = "127.0.0.9 (255.0.0.0)";
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                Ui.Click(f, "btnVol_Click", C<Button>(f, "btnVolInc"));
+                Assert.InRange(watch.ElapsedMilliseconds, 0, 10000);
+            }
+            silent.Stop();
+        }
+
+        [Fact]
         public void E6_RelayOnForTheConfiguredTimeThenBack()
         {
             frmMain f = Select(Program.Start(), "AD630S");

@@ -71,6 +71,24 @@ namespace Tests
         }
 
         [Fact]
+        public void SetWithAnAddressThatDoesNotParseLetsGoOfItsSockets()
+        {
+            scan.formSetIp f = SetIp(Mac15);
+            Ui.Get<RadioButton>(f, "radioStatic").Checked = true;
+            Ui.Get<TextBox>(f, "textIP").Text = "127.0.0.x";
+            Ui.Get<TextBox>(f, "textMask").Text = "255.0.0.0";
+            int bound = Port5151();
+            Assert.Contains("Error setting device", Ui.Click(f, "cmdSet_Click").Single());
+            Assert.Equal(bound, Port5151());
+        }
+
+        // Sockets bound to UDP port 5151 in this network namespace.
+        static int Port5151()
+        {
+            return System.IO.File.ReadAllLines("/proc/net/udp").Count(l => l.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries)[1].EndsWith(":141F"));
+        }
+
+        [Fact]
         public void SetOnAMacThatNoDeviceHasFails()
         {
             scan.formSetIp f = SetIp("00 11 22 33 44 55");

@@ -17,6 +17,9 @@ namespace Evteno
 {
     public partial class frmMain : Form
     {
+        // The devices' root password for SSH and SCP: the setting "sshpassword" in Evteno.exe.config.
+        static readonly string sshPassword = System.Configuration.ConfigurationManager.AppSettings["sshpassword"];
+
         private void btnStop_Click(object sender, EventArgs e)
         {
             string IPAddress;
@@ -25,7 +28,7 @@ namespace Evteno
             SplitValues = lblAddr.Text.ToString().Split(' ');
             IPAddress = SplitValues[0];
 
-            var clientSSH = new SshClient(IPAddress, "root", "SSH_PASSWORD");
+            var clientSSH = new SshClient(IPAddress, "root", sshPassword);
 
             Cursor.Current = Cursors.WaitCursor;
             try
@@ -44,6 +47,7 @@ namespace Evteno
                 MessageBox.Show(RM.GetString("nocommand"), RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
             }
+            clientSSH.Dispose();
         }
 
         private void playAlert(int msg)
@@ -59,7 +63,7 @@ namespace Evteno
             SplitValues = lblAddr.Text.ToString().Split(' ');
             IPAddress = SplitValues[0];
 
-            var clientSSH = new SshClient(IPAddress, "root", "SSH_PASSWORD");
+            var clientSSH = new SshClient(IPAddress, "root", sshPassword);
 
             Cursor.Current = Cursors.WaitCursor;
             try
@@ -78,6 +82,7 @@ namespace Evteno
               MessageBox.Show(RM.GetString("nocommand"), RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
             }
+            clientSSH.Dispose();
         }
 
         private void btnPlay1_Click(object sender, EventArgs e)
@@ -249,7 +254,7 @@ namespace Evteno
                 Cursor.Current = Cursors.WaitCursor;
                 SplitValues = lblAddr.Text.ToString().Split(' ');
                 IPAddress = SplitValues[0];
-                var clientSSHC = new ScpClient(IPAddress, "root", "SSH_PASSWORD");
+                var clientSSHC = new ScpClient(IPAddress, "root", sshPassword);
                 System.IO.Stream fileStream = File.OpenRead(openFileDialog1.FileName);
 
                 try
@@ -262,7 +267,7 @@ namespace Evteno
                     request.Credentials = myNetworkCredential;
 
                     // Get the response.  
-                    request.GetResponse();
+                    request.GetResponse().Close();
 
                     if (fileStream != null)
                     {
@@ -272,7 +277,7 @@ namespace Evteno
                         fileStream.Close();
                     }
 
-                    var clientSSH = new SshClient(IPAddress, "root", "SSH_PASSWORD");
+                    var clientSSH = new SshClient(IPAddress, "root", sshPassword);
 
                     clientSSH.Connect();
                     if (clientSSH.IsConnected)
@@ -284,12 +289,15 @@ namespace Evteno
                         clientSSH.RunCommand("echo x > /tmp/videos");
                         clientSSH.Disconnect();
                     }
+                    clientSSH.Dispose();
                 }
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message);
+                    fileStream.Close();
                     MessageBox.Show(RM.GetString("erraccess"), "Restore", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
+                clientSSHC.Dispose();
                 Cursor.Current = Cursors.Default;
             }
         }

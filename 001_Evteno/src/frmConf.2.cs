@@ -70,10 +70,9 @@ namespace Evteno
 			// keyZone 40 the offset runs from 0 to 39.
 			vScrollBar1.Maximum=Math.Max(frmMain.keyZone-1,0);
 
+			OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD");
 			try
 			{
-				OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD");
-
 				//leggo dalla tabella consolle
 				string sqlStr = "SELECT * FROM console WHERE user='all'";
 				OleDbCommand cmd = new OleDbCommand(sqlStr, conn);
@@ -84,7 +83,7 @@ namespace Evteno
 					// A console row for user 'all' already exists, so saving must update it rather
 					// than insert a new one.
 					newall=false;
-					for(i=1;i<16;i++)
+					for(i=1;i<=16;i++)
 					{
 						tasti_desc[i-1]= reader.GetValue(reader.GetOrdinal("desc"+i.ToString())).ToString();
 						tasti_ip[i-1]= reader.GetValue(reader.GetOrdinal("ip"+i.ToString())).ToString();
@@ -178,6 +177,7 @@ namespace Evteno
 				{
 					// Creates a blank varie row when none exists, so the UPDATE on save has a row
 					// to change.
+					reader.Close();
 					sqlStr="INSERT INTO varie ( [trele1], [trele2], [videoconsole], [adamdesc]) VALUES('','','', '')";
 					OleDbCommand cmd2 = new OleDbCommand(sqlStr, conn);
 					cmd2.CommandText=sqlStr;
@@ -234,7 +234,7 @@ namespace Evteno
 				{
 					cmbPulZona[z].Items.Clear();
 					for(int x=0; x<128; x++)
-						if(!tasti_desc[x].Equals(""))
+						if(!string.IsNullOrEmpty(tasti_desc[x]))
 							cmbPulZona[z].Items.Add((x+1).ToString()+" - "+tasti_desc[x]);
 				}
 
@@ -266,6 +266,7 @@ namespace Evteno
 			}
 			catch(Exception ex)
 			{
+				conn.Close();
 				MessageBox.Show("errore "+ex.Message);
 			}
 			client= new Thread(new ThreadStart(Receive));
@@ -304,30 +305,38 @@ namespace Evteno
 						{
 							Console.WriteLine("ricezione dati ");
 							connesso=true;
-							// The first 8 bytes of each packet hold one state per button. A value
-							// of 1 means the button is active and is painted red.
-							for(int i=0;i<8;i++)
-								if(bytes[i]==1)
-									cmdTest[i].BackColor=Color.Red;
-								else
-									cmdTest[i].BackColor=SystemColors.Control;
-
-							// attivazione holds a 1-based button number, and -1 means no request
-							// is pending. A request is sent only after the next packet arrives,
-							// and it goes out over the same stream.
-							if(attivazione>-1)
+							// The buttons and the pending activation belong to the UI thread, so
+							// they are read and changed there.
+							Invoke((MethodInvoker)delegate
 							{
-								int zona=zona_attivazione;
-								string msg="attiva:"+attivazione.ToString()+"|"+txtMessage[attivazione-1].Text+"|"+tasti_ip[zona]+"|"+tasti_port[zona]+"|"+nudRip[attivazione-1].Value.ToString();
-								Byte[] data = Encoding.ASCII.GetBytes(msg);
-								stream.Write(data, 0, data.Length);
-								cmdTest[attivazione-1].BackColor=Color.Red;
-								// Clearing the request here ensures each activation is sent only
-								// once.
-								attivazione=-1;
+								// The first 8 bytes of each packet hold one state per button. A
+								// value of 1 means the button is active and is painted red.
+								for(int i=0;i<8;i++)
+									if(bytes[i]==1)
+										cmdTest[i].BackColor=Color.Red;
+									else
+										cmdTest[i].BackColor=SystemColors.Control;
 
-							}
+								// attivazione holds a 1-based button number, and -1 means no
+								// request is pending. A request is sent only after the next packet
+								// arrives, and it goes out over the same stream.
+								if(attivazione>-1)
+								{
+									int zona=zona_attivazione;
+									string msg="attiva:"+attivazione.ToString()+"|"+txtMessage[attivazione-1].Text+"|"+tasti_ip[zona]+"|"+tasti_port[zona]+"|"+nudRip[attivazione-1].Value.ToString();
+									Byte[] data = Encoding.ASCII.GetBytes(msg);
+									stream.Write(data, 0, data.Length);
+									cmdTest[attivazione-1].BackColor=Color.Red;
+									// Clearing the request here ensures each activation is sent
+									// only once.
+									attivazione=-1;
+
+								}
+							});
 						}
+						// Read returns 0 once the service has closed the connection: the catch
+						// below closes this client and the loop reconnects.
+						throw new System.IO.IOException("connessione chiusa dal servizio");
 					}
 				}
 				catch(Exception ex)
@@ -353,7 +362,7 @@ namespace Evteno
 
 		/// <summary>
 		/// Saves everything, then closes the form. The registry and database steps run in separate
-		/// try blocks. A failure in the database block is written only to the console, and it skips
+		/// try blocks. A failure in the database block is shown in a message box, and it skips
 		/// every step after it, including saveScheduling and the relay values.
 		/// </summary>
 		void cmdOk_Click(object sender, System.EventArgs e)
@@ -380,9 +389,9 @@ namespace Evteno
 
 			Autostart();
 
+			OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD");
 			try
 			{
-				OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD");
 				//scrivo nella tabella console
 				if(newall)
 				{
@@ -402,18 +411,23 @@ namespace Evteno
 				conn.Close();
 
 				//scrivo nella tabella STREAM
-				cmd2 = new OleDbCommand("DELETE FROM stream", conn);
-				conn.Open();
-				cmd2.ExecuteNonQuery();
-				conn.Close();
+				// An empty port leaves the stored stream as it is, as saveScheduling leaves
+				// frmMain.streamport.
+				if(!textStreamPort.Text.Equals(""))
+				{
+					cmd2 = new OleDbCommand("DELETE FROM stream", conn);
+					conn.Open();
+					cmd2.ExecuteNonQuery();
+					conn.Close();
 
-				// The port is parsed as an integer before it goes into the SQL. An empty or
-				// non-numeric port throws and aborts the rest of the save.
-				cmd2 = new OleDbCommand("INSERT INTO stream (streamip, streamport, qualita) VALUES (?,"+int.Parse(textStreamPort.Text).ToString()+", "+comboQualityStream.SelectedIndex.ToString()+" )", conn);
-				cmd2.Parameters.AddWithValue("@streamip", textStreamIP.Text);
-				conn.Open();
-				cmd2.ExecuteNonQuery();
-				conn.Close();
+					// The port is parsed as an integer before it goes into the SQL. A
+					// non-numeric port throws and aborts the rest of the save.
+					cmd2 = new OleDbCommand("INSERT INTO stream (streamip, streamport, qualita) VALUES (?,"+int.Parse(textStreamPort.Text).ToString()+", "+comboQualityStream.SelectedIndex.ToString()+" )", conn);
+					cmd2.Parameters.AddWithValue("@streamip", textStreamIP.Text);
+					conn.Open();
+					cmd2.ExecuteNonQuery();
+					conn.Close();
+				}
 
 				     
 				//scrivo nella tabella generale
@@ -481,7 +495,8 @@ namespace Evteno
 			}
 			catch(Exception ex)
 			{
-				Console.WriteLine(ex.Message);
+				conn.Close();
+				MessageBox.Show("errore "+ex.Message);
 			}
 			iconaallarmi=checkIconaMenu.Checked;
 			Cursor.Current=Cursors.Default;
@@ -639,7 +654,7 @@ namespace Evteno
 			{
 				// Only zones with both an IP and a port are offered to the schedule dialog. Other
 				// zones are passed as empty strings.
-				if(!tasti_ip[z].Equals("") && !tasti_port[z].Equals(""))
+				if(!string.IsNullOrEmpty(tasti_ip[z]) && !string.IsNullOrEmpty(tasti_port[z]))
 					form.zone[z]=(z+1).ToString()+" - "+tasti_desc[z]; else form.zone[z]="";
 
 			}

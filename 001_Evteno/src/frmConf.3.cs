@@ -34,9 +34,9 @@ namespace Evteno
                             textDesc16    
                              };
 
+            frmSchedule f = new frmSchedule();
             try
             {
-                frmSchedule f = new frmSchedule();
                 f.modo = 1;
 
                 // A zone is offered only when both its address and its port are set. Unset zones
@@ -44,7 +44,7 @@ namespace Evteno
                 // becomes "5 - " plus its description.
                 for (int i = 0; i < 128; i++)
                 {
-                    if (!tasti_ip[i].Equals("") && !tasti_port[i].Equals(""))
+                    if (!string.IsNullOrEmpty(tasti_ip[i]) && !string.IsNullOrEmpty(tasti_port[i]))
                     {
                         f.zone[i] = (i + 1).ToString() + " - " + tasti_desc[i];
                     }
@@ -54,8 +54,8 @@ namespace Evteno
                     }
                 }
 
-                // With no row selected this throws, and the empty catch below makes the click do
-                // nothing.
+                // With no row selected this throws, and the catch below only disposes the dialog,
+                // so the click does nothing.
                 ListViewItem lvi = listSchedule.SelectedItems[0];
                 f.giorno = lvi.SubItems[0].Text;
                 // A day shown by name is passed to the dialog as its position in week. Text not
@@ -94,6 +94,7 @@ namespace Evteno
             }
             catch (Exception)
             {
+                f.Dispose();
             }
         }
 
@@ -328,7 +329,7 @@ namespace Evteno
             // "canc" from the dialog means the edit was dropped, so the description box keeps its
             // text.
             if (!f.descrizione.Equals("canc")) descrizione_seq[f.sequenza - 1].Text = f.descrizione;
-            f.Close();
+            f.Dispose();
         }
 
         private void btnEsporta_Click(object sender, EventArgs e)
@@ -526,6 +527,7 @@ namespace Evteno
                 {
                     rk.DeleteValue("Evteno");
                 }
+                rk.Close();
             }
             catch (Exception)
             {

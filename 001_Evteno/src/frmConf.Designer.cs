@@ -1592,7 +1592,7 @@ namespace Evteno
 			textDesc8.Name = "textDesc8";
 			textDesc8.Size = new System.Drawing.Size(269, 21);
 			textDesc8.TabIndex = 21;
-			textDesc8.Validating += new System.ComponentModel.CancelEventHandler(textDesc_TextChanged);
+			textDesc8.TextChanged += new System.EventHandler(textDesc_TextChanged);
 			// 
 			// textDesc7
 			// 

@@ -209,7 +209,7 @@ namespace Evteno
 				buttonLamp1.Left = pictureConsole1.Width - 50;
 
 				pictureConsole2.Top = pictureConsole3.Top = pictureConsole4.Top = pictureConsole1.Top;
-				pictureConsole2.Left = pictureConsole3.Left = pictureConsole4.Left = pictureConsole1.Top;
+				pictureConsole2.Left = pictureConsole3.Left = pictureConsole4.Left = pictureConsole1.Left;
 
 				pictureConsole2.Width = pictureConsole3.Width = pictureConsole4.Width = pictureConsole1.Width;
 				pictureConsole2.Height = pictureConsole3.Height = pictureConsole4.Height = pictureConsole1.Height;
@@ -296,14 +296,15 @@ namespace Evteno
 
 					if (ip.Address.AddressFamily.ToString().Equals("InterNetwork"))
 					{
+						// The receiving socket listens on port 5151 for every address and
+						// joins the reply group only on this interface. ReuseAddress lets the
+						// same port be bound again for the next local address in the loop.
+						UdpClient udpclient = new UdpClient();
+						UdpClient multiclient = new UdpClient();
 						try
 						{
 							IPEndPoint target_ep;
 
-							// The receiving socket listens on port 5151 for every address and
-							// joins the reply group only on this interface. ReuseAddress lets the
-							// same port be bound again for the next local address in the loop.
-							UdpClient udpclient = new UdpClient();
 							udpclient.EnableBroadcast = false;
 							IPEndPoint resp_ep = new IPEndPoint(IPAddress.Any, 5151);
 							udpclient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
@@ -315,7 +316,6 @@ namespace Evteno
 							// A second socket bound to this interface's address sends the probe,
 							// so the request leaves through the interface being scanned. Its
 							// multicast TTL is 5.
-							UdpClient multiclient = new UdpClient();
 							resp_ep = new IPEndPoint(ip.Address, 5151);
 							multiclient.Client.Bind(resp_ep);							
 
@@ -365,11 +365,11 @@ namespace Evteno
 									adv.mcaddr11 = "";
 									adv.mcport11 = "";
 
-									// Only longer replies carry the extended block: description
+									// Only replies of 313 characters or more carry the extended block: description
 									// 89-289, stream address 289-305, port 305-311 and a
 									// one-character active-stream count at 312. A NUL there is
 									// read as 0 streams.
-									if (tx.Length > 288)
+									if (tx.Length > 312)
 									{
 										adv.desc = tx.Substring(89, 200).Replace('\0', ' ');
 										adv.mcaddr11 = tx.Substring(289, 16).Replace('\0', ' ');
@@ -393,6 +393,8 @@ namespace Evteno
 						catch(Exception ie)
 						{
 							DebugLog("btn_scan_click: " + ie.Message);
+							udpclient.Close();
+							multiclient.Close();
 						}
 					}
 				}  //  while enum address
@@ -504,12 +506,14 @@ namespace Evteno
 
 					// A due repeat takes this whole minute; the main schedule is not checked on
 					// the same tick.
+					conn.Close();
 					return;
 				}
 				myReader.Close();
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				DebugLog("timer repeat: " + ex.Message);
 			}
 			conn.Close();
 			cmd.Dispose();

@@ -481,10 +481,9 @@ namespace Evteno
                     Buffer.BlockCopy(da, 0, fa, 0, waveInEventArgs.BytesRecorded);
                     for (int i = 0; i < (waveInEventArgs.BytesRecorded / 4); i++)
                     {
-                        // Scales a float in -1..1 to 16-bit. A value at or beyond +1.0 gives 32768
-                        // or more, and the cast to short wraps it to a negative number rather than
-                        // clipping it.
-                        short s = (short)(fa[i] * 32768);
+                        // Scales a float in -1..1 to 16-bit. A value at or beyond full scale is
+                        // clipped to the 16-bit range.
+                        short s = (short)Math.Max(-32768f, Math.Min(32767f, fa[i] * 32768));
                         i16[i * 2] = (byte)(s & 0xFF);
                         i16[i * 2 + 1] = (byte)((s >> 8) & 0xFF);
                     }
@@ -492,15 +491,15 @@ namespace Evteno
                 }
                 else
                 {
-                    // Non-float capture is copied unchanged. The Convert call below still passes
-                    // BytesRecorded/2, so only half of this data is offered to the converter.
+                    // Non-float capture is copied unchanged, and all of it is offered to the
+                    // converter.
                     Buffer.BlockCopy(da, 0, resampleStream.SourceBuffer, 0, waveInEventArgs.BytesRecorded);
                 }
                 int ba = 0;
                 // The ACM stream converts between two stereo 16-bit formats (see its construction
                 // in toolStripPlay_Click). The return value, ao, is the number of converted bytes
                 // in DestBuffer.
-                int ao = resampleStream.Convert(waveInEventArgs.BytesRecorded / 2, out ba);
+                int ao = resampleStream.Convert(recorder.WaveFormat.BitsPerSample == 32 ? waveInEventArgs.BytesRecorded / 2 : waveInEventArgs.BytesRecorded, out ba);
                 byte[] uba = new byte[ao / 2];
 
                 int i18u = 0;
@@ -536,9 +535,9 @@ namespace Evteno
                     bcu[3] = (byte)(sequence & 0xFF);
                     sequence++;
                     bcu[4] = 0x80;
-                    // The timestamp always advances by 160 per packet, whatever the sample rate or
-                    // the number of samples actually carried.
-                    timestamp += 160;
+                    // The timestamp advances by the samples a packet carries: 640 linear samples,
+                    // or 160 A-law ones at the sez[0] rate.
+                    timestamp += (bcu[1] != sez[0]) ? 640 : 160;
                     bcu[4] = (byte)((timestamp >> 24) & 0xFF);
                     bcu[5] = (byte)((timestamp >> 16) & 0xFF);
                     bcu[6] = (byte)((timestamp >> 8) & 0xFF);
@@ -601,7 +600,7 @@ namespace Evteno
                     bcu[3] = (byte)(sequence & 0xFF);
                     sequence++;
                     bcu[4] = 0x80;
-                    timestamp += 160;
+                    timestamp += 640;
                     bcu[4] = (byte)((timestamp >> 24) & 0xFF);
                     bcu[5] = (byte)((timestamp >> 16) & 0xFF);
                     bcu[6] = (byte)((timestamp >> 8) & 0xFF);
@@ -821,12 +820,18 @@ namespace Evteno
                 recorder.DataAvailable += RecorderOnDataAvailable;
                 try
                 {
-                    // A failure to create the resampler is swallowed, which leaves resampleStream
-                    // unchanged. The capture callback uses it without checking.
+                    // A failure to create the resampler ends the start with the stream error.
+                    if (resampleStream != null)
+                        resampleStream.Dispose();
                     resampleStream = new AcmStream(new WaveFormat(recorder.WaveFormat.SampleRate, 16, 2), new WaveFormat(streamSampling, 16, 2));
                 }
                 catch (Exception)
                 {
+                    resampleStream = null;
+                    recorder.Dispose();
+                    recorder = null;
+                    MessageBox.Show(RM.GetString("errstream"), RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
                 }
 
                 try
@@ -855,6 +860,8 @@ namespace Evteno
                 catch (Exception ex)
                 {
                     DebugLog("errore: " + ex.Message);
+                    if (udpSendStream != null)
+                        udpSendStream.Close();
                     recorder.StopRecording();
                     recorder.Dispose();
                     recorder = null;

@@ -66,6 +66,7 @@ namespace Evteno
               mediaFoundationResampler = new MediaFoundationResampler((IWaveProvider) reader2, waveFormat);
             mediaFoundationResampler.ResamplerQuality = 60;
             this.fileLength = ((MediaFoundationTransform) mediaFoundationResampler).Read(buffer, 0, l);
+            mediaFoundationResampler.Dispose();
             this.fileRate = 32000;
             // The resampled audio is placed after one second of silence: 32000 samples at 32 kHz,
             // which is 64000 bytes, hence the byte offset 64000. fileLength is counted in samples,
@@ -87,6 +88,7 @@ namespace Evteno
               mediaFoundationResampler = new MediaFoundationResampler((IWaveProvider) reader2, waveFormat);
             mediaFoundationResampler.ResamplerQuality = 60;
             this.fileLength = ((MediaFoundationTransform) mediaFoundationResampler).Read(buffer, 0, l);
+            mediaFoundationResampler.Dispose();
             this.fileRate = 16000;
             // Same layout as the 32 kHz case, but the leading silence is 16000 samples (32000
             // bytes), one second at 16 kHz.
@@ -117,7 +119,7 @@ namespace Evteno
             // Stereo is mixed down in place by averaging each left/right pair. The write index
             // (index/2) never passes the read index, so no pair is overwritten before it is read.
             // The leading silence is halved along with the audio.
-            for (int index = 0; index < this.fileSamples.Length; index += 2)
+            for (int index = 0; index + 1 < this.fileSamples.Length; index += 2)
             {
               int num1 = (int) this.fileSamples[index];
               int num2 = (int) this.fileSamples[index + 1];
@@ -126,6 +128,10 @@ namespace Evteno
             this.fileLength /= 2;
           }
         }
+        if (isMp3)
+          reader1.Dispose();
+        else
+          reader2.Dispose();
         this.filePos = 0;
         // Only these rates can be streamed. Any other rate (for example 11025 Hz) returns here,
         // after the samples are loaded but before any capture or socket is started.
@@ -184,6 +190,7 @@ namespace Evteno
           this.recorderSk.StopRecording();
           this.recorderSk.Dispose();
           this.recorderSk = (WaveIn) null;
+          throw;
         }
       }
       catch (Exception ex)
@@ -507,7 +514,7 @@ namespace Evteno
           // list, logged, and the monitor grid is marked for a rebuild.
           if (streamDevice.timer == 0)
           {
-            this.streamDev.RemoveAt(index);
+            this.streamDev.RemoveAt(index--);
             Console.WriteLine("stop stream");
             Log.WriteLog("STOP stream - from: " + streamDevice.src + " to: " + streamDevice.dst + ":" + (object) streamDevice.port + " (" + streamDevice.desc + streamDevice.codec + ")");
             this.monitorChange = true;
@@ -674,6 +681,7 @@ namespace Evteno
     {
       if (camAddr.Equals(""))
         return;
+      WebResponse response = null;
       try
       {
         string requestUriString = "http://" + camAddr + ":8080/?action=snapshot";
@@ -683,7 +691,7 @@ namespace Evteno
         byte[] buffer = new byte[200000];
         HttpWebRequest httpWebRequest = (HttpWebRequest) WebRequest.Create(requestUriString);
         httpWebRequest.Timeout = 1000;
-        WebResponse response = httpWebRequest.GetResponse();
+        response = httpWebRequest.GetResponse();
         Stream responseStream = response.GetResponseStream();
         int num1 = 0;
         while (true)
@@ -703,6 +711,8 @@ namespace Evteno
       }
       catch (Exception ex)
       {
+        if (response != null)
+          response.Close();
       }
     }
 
@@ -713,13 +723,14 @@ namespace Evteno
     {
       if (addr == null || addr.Equals(""))
         return;
+      WebResponse response = null;
       try
       {
         string requestUriString = "http://" + addr + ":8080/?action=snapshot";
         byte[] buffer = new byte[200000];
         HttpWebRequest httpWebRequest = (HttpWebRequest) WebRequest.Create(requestUriString);
         httpWebRequest.Timeout = 1000;
-        WebResponse response = httpWebRequest.GetResponse();
+        response = httpWebRequest.GetResponse();
         Stream responseStream = response.GetResponseStream();
         int num1 = 0;
         while (true)
@@ -738,6 +749,8 @@ namespace Evteno
       }
       catch (Exception ex)
       {
+        if (response != null)
+          response.Close();
       }
     }
 
@@ -915,6 +928,7 @@ namespace Evteno
           {
             int num1 = (int) MessageBox.Show(this.RM.GetString("alreadystream"), this.RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
           }
+          oleDbConnection.Close();
           return;
         }
         else
@@ -969,9 +983,9 @@ namespace Evteno
 
     public int PausaSequenza
     {
-      // Only pause steps set intervals above one second, so this reports the pause length in
+      // Only pause steps set intervals of a second or more, so this reports the pause length in
       // seconds and 0 otherwise, for example 0 during the 100 ms stepping ticks.
-      get => !this.timer3.Enabled || this.timer3.Interval <= 1000 ? 0 : this.timer3.Interval / 1000;
+      get => !this.timer3.Enabled || this.timer3.Interval < 1000 ? 0 : this.timer3.Interval / 1000;
     }
   }
 }

@@ -35,10 +35,10 @@ namespace Evteno
         {
             get
             {
-                // While timer3 runs slower than once per second, the position is the seconds
+                // While timer3 runs once per second or slower, the position is the seconds
                 // elapsed since startTimer3, both measured from the Unix epoch. Otherwise it is
                 // derived from filePos.
-                if (timer3.Enabled && timer3.Interval > 1000)
+                if (timer3.Enabled && timer3.Interval >= 1000)
                     return (int)((DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds - startTimer3.TotalSeconds);
                 if (fileRate > 0)
                     return (int)(filePos / fileRate);
@@ -60,10 +60,10 @@ namespace Evteno
         {
             // Reports whether any datagram arrives on the multicast group within 250 ms. Addresses
             // outside 224-239 return false before any socket is bound.
-            UdpClient client = new UdpClient();
             IPAddress multicastaddress = IPAddress.Parse(streamaddr);
             if (!isMulticastAddress(multicastaddress))
                 return false;
+            UdpClient client = new UdpClient();
 
             client.EnableBroadcast = false;
             IPEndPoint localEp = new IPEndPoint(IPAddress.Any, streamport);
@@ -297,11 +297,12 @@ namespace Evteno
             };
             try
             {
-                // Output is read only after the process exits and goes to the console alone. Start
-                // failures are ignored.
+                // Output is read to its end before waiting for the exit, so a full pipe cannot
+                // block the process; it goes to the console alone. Start failures are ignored.
                 Process p = Process.Start(processStartInfo);
+                string output = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
-                Console.WriteLine(p.StandardOutput.ReadToEnd());
+                Console.WriteLine(output);
             }
             catch (Exception ex)
             {
@@ -399,7 +400,7 @@ namespace Evteno
                 }
                 catch (Exception error)
                 {
-                    Console.WriteLine(error.Message);
+                    MessageBox.Show(error.Message, RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 reloadVideoPar = true;
                 Thread.Sleep(500);
@@ -661,9 +662,9 @@ namespace Evteno
             // set.
             if (log)
             {
-                // The timestamp uses hh, a 12-hour clock without AM/PM. It is written as a
-                // separate append before the message.
-                System.IO.File.AppendAllText("c:\\evteno\\debug.log", System.DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss "));
+                // The timestamp uses HH, the 24-hour clock. It is written as a separate append
+                // before the message.
+                System.IO.File.AppendAllText("c:\\evteno\\debug.log", System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss "));
                 System.IO.File.AppendAllText("c:\\evteno\\debug.log", s + "\r\n");
             }
         }

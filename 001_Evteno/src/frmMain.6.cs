@@ -175,8 +175,7 @@ namespace Evteno
 
                     Thread.Sleep(100);
                 }
-                if (clientSocket.Connected)
-                    clientSocket.Close();
+                clientSocket.Close();
                 // A closed TcpClient cannot connect again, so each new session needs a fresh
                 // instance.
                 clientSocket = new TcpClient();
@@ -189,8 +188,8 @@ namespace Evteno
     {
         public static void WriteLog(string s)
         {
-            // hh is the 12-hour clock with no AM/PM, so 01:00 and 13:00 log alike.
-            string nows = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss");
+            // HH is the 24-hour clock, so 01:00 and 13:00 log apart.
+            string nows = DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss");
             try
             {
                 // A newline is added only when the text has none, so multi-line text keeps its own

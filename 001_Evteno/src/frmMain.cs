@@ -457,6 +457,7 @@ namespace Evteno
 					toolStripPlay.ToolTipText = RM.GetString("attstream") + " (" + streamip + ":" + streamport.ToString() + "@" + streamSampling.ToString() + "Hz)";
 				}
 			}
+			conn.Close();
 			
 			dev = new List<TemaDevice>();
 			CheckLicense();
@@ -581,9 +582,9 @@ namespace Evteno
 				if (reloadVideoPar)
 				{
 					reloadVideoPar = false;
+					OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
 					try
 					{
-						OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
 						OleDbCommand cmd = new OleDbCommand("SELECT * FROM videoconsole", conn);
 						conn.Open();
 						OleDbDataReader reader = cmd.ExecuteReader();
@@ -600,6 +601,7 @@ namespace Evteno
 					catch (Exception ex)
 					{
 						Console.WriteLine("----------->" + ex.Message);
+						conn.Close();
 					}
 				}
 				ViewCamConsole(indirizzi[0], 0);
@@ -636,9 +638,9 @@ namespace Evteno
 					videoSocket[n] = new SocketClient();
 			}
 			
+			OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
 			try
 			{
-				OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
 				OleDbCommand cmd = new OleDbCommand("SELECT * FROM videoconsole", conn);
 				conn.Open();
 				OleDbDataReader reader = cmd.ExecuteReader();
@@ -647,7 +649,7 @@ namespace Evteno
 					int numero = reader.GetInt32(reader.GetOrdinal("numero"));
 					string indirizzo = reader.GetValue(reader.GetOrdinal("indirizzo")).ToString();
 					// The "numero" column is 1-based and picks the slot; a value outside 1..4
-					// throws, and the empty catch below then leaves later rows unread.
+					// throws, and the catch below then logs it and leaves later rows unread.
 					descrizioni[numero - 1].Text = reader.GetValue(reader.GetOrdinal("descrizione")).ToString();
 					// Relay and lamp Tags are "<time>/<address>", so the handler must split on the
 					// first '/' to get the duration and the device address.
@@ -667,8 +669,11 @@ namespace Evteno
 				}
 				conn.Close();
 			}
-			catch (Exception)
-			{}
+			catch (Exception ex)
+			{
+				DebugLog("setVideoPar: " + ex.Message);
+				conn.Close();
+			}
 		}
 
 		/// <summary>
@@ -692,10 +697,12 @@ namespace Evteno
                 Send(sendSock, cmd);
                 sendDone.WaitOne();
 				
-				// Short pause so the device has time to answer before the blocking read.
+				// Short pause so the device has time to answer before the read, which gives up
+				// after three seconds; the catch then rebuilds the socket.
 				Thread.Sleep(50);
 				
 				byte[] buffer = new byte[1500];
+				sendSock.ReceiveTimeout = 3000;
 				sendSock.Receive(buffer);
 				sendSock.Disconnect(true);
 				// A non-empty answer on entry asks for the full reply text; an empty one means

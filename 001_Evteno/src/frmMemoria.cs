@@ -39,6 +39,14 @@ namespace Evteno
 				inplay = false;
 				Thread.Sleep(200);
 			}
+			// A recording still running is stopped and its file closed, as its button does.
+			if (recorder != null)
+			{
+				recorder.StopRecording();
+				recorder.Dispose();
+				recorder = null;
+				writer.Close();
+			}
 			this.Hide();
 			// The table is rewritten in full: every row is deleted, then rows 1 to 16 are inserted
 			// from the text boxes.
@@ -222,9 +230,17 @@ namespace Evteno
 					if (nmemoria>0 && nmemoria<17)
 						textDesc[nmemoria - 1].Text = myDataReader.GetValue((int)(myDataReader.GetOrdinal("descrizione"))).ToString();
 				}
+				myDataReader.Close();
+				myConn.Close();
 			}
 			catch (Exception ex)
-			{Console.Write(ex.Message);}	
+			{
+				Console.Write(ex.Message);
+				// Descriptions that could not be read are not offered for editing, so closing
+				// does not rewrite them empty.
+				for (int n = 0; n < 16; n++)
+					textDesc[n].ReadOnly = true;
+			}	
 			// Filling the boxes from the database raises TextChanged, so the flag is reset
 			// afterwards.
 			descchange = false;

@@ -101,8 +101,8 @@ namespace Evteno
             this.Text = RM.GetString("creseq");
             OleDbConnection conn = null;
            
-            // Any failure opening or reading the database is swallowed and leaves the grid with
-            // whatever rows were read before it.
+            // A failure opening or reading the database is shown, and Ok is disabled so the rows
+            // that could not be read are not saved over.
             try
             {
                 String connetionString = null;
@@ -129,8 +129,10 @@ namespace Evteno
                 UpdateLen();
                 conn.Close();
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                MessageBox.Show(ex.Message, RM.GetString("errore"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                cmdOk.Enabled = false;
             }
             // Sorting is disabled because the row order is the sequence order that gets saved.
             foreach (DataGridViewColumn column in dataGridSequenza.Columns)
@@ -197,31 +199,45 @@ namespace Evteno
             conn = new OleDbConnection(connetionString);
             OleDbCommand c = new OleDbCommand(sql, conn);
             conn.Open();
-            c.ExecuteNonQuery();
-            for (int i = 0; i < dataGridSequenza.RowCount; i++)
+            // The sequence is replaced all together or not at all: a failed insert keeps the
+            // stored rows and the form open.
+            c.Transaction = conn.BeginTransaction();
+            try
             {
-                if (dataGridSequenza[1, i].Value != null)
+                c.ExecuteNonQuery();
+                for (int i = 0; i < dataGridSequenza.RowCount; i++)
                 {
-                    String msg = dataGridSequenza[1, i].Value.ToString();
-                    // Pause rows are displayed with the localized label and stored as "<P>". This
-                    // maps them back by a leading "(", so that label has to start with "(", and
-                    // any clip path starting with "(" is saved as a pause too.
-                    if(msg.StartsWith("(")) { msg = "<P>"; }
-                    
-                    // indice comes from the grid row position, not from the Posizione cell, so the
-                    // saved order is the on-screen order.
-                    sql = "INSERT INTO sequenze ([sequenza], [indice], [descrizione], [messaggio], [rip], [pausa]) VALUES (" + sequenza.ToString() + "," + (i+1).ToString()
-                        + ",?,?,?,?)";
-                    c.CommandText = sql;
-                    c.Parameters.Clear();
-                    // OLE DB binds ? markers by position and ignores the names, so these four
-                    // calls must stay in column-list order.
-                    c.Parameters.AddWithValue("@descrizione", textDescrizione.Text);
-                    c.Parameters.AddWithValue("@messaggio", msg);
-                    c.Parameters.AddWithValue("@rip", dataGridSequenza[2, i].Value?.ToString());
-                    c.Parameters.AddWithValue("@pausa", dataGridSequenza[3, i].Value?.ToString());
-                    c.ExecuteNonQuery();
+                    if (dataGridSequenza[1, i].Value != null)
+                    {
+                        String msg = dataGridSequenza[1, i].Value.ToString();
+                        // Pause rows are displayed with the localized label and stored as "<P>". This
+                        // maps them back by a leading "(", so that label has to start with "(", and
+                        // any clip path starting with "(" is saved as a pause too.
+                        if(msg.StartsWith("(")) { msg = "<P>"; }
+                        
+                        // indice comes from the grid row position, not from the Posizione cell, so the
+                        // saved order is the on-screen order.
+                        sql = "INSERT INTO sequenze ([sequenza], [indice], [descrizione], [messaggio], [rip], [pausa]) VALUES (" + sequenza.ToString() + "," + (i+1).ToString()
+                            + ",?,?,?,?)";
+                        c.CommandText = sql;
+                        c.Parameters.Clear();
+                        // OLE DB binds ? markers by position and ignores the names, so these four
+                        // calls must stay in column-list order.
+                        c.Parameters.AddWithValue("@descrizione", textDescrizione.Text);
+                        c.Parameters.AddWithValue("@messaggio", msg);
+                        c.Parameters.AddWithValue("@rip", dataGridSequenza[2, i].Value?.ToString());
+                        c.Parameters.AddWithValue("@pausa", dataGridSequenza[3, i].Value?.ToString());
+                        c.ExecuteNonQuery();
+                    }
                 }
+                c.Transaction.Commit();
+            }
+            catch (Exception ex)
+            {
+                c.Transaction.Rollback();
+                conn.Close();
+                MessageBox.Show(ex.Message, RM.GetString("errore"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             
 
@@ -249,7 +265,7 @@ namespace Evteno
             s = dataGridSequenza[3, riga].Value.ToString();
             dataGridSequenza[3, riga].Value = dataGridSequenza[3, riga-1].Value;
             dataGridSequenza[3, riga - 1].Value = s;
-            s = dataGridSequenza[4, riga].Value.ToString();
+            s = dataGridSequenza[4, riga].Value?.ToString();
             dataGridSequenza[4, riga].Value = dataGridSequenza[4, riga-1].Value;
             dataGridSequenza[4, riga - 1].Value = s;
             dataGridSequenza.Rows[riga - 1].Selected = true;
@@ -273,7 +289,7 @@ namespace Evteno
             s = dataGridSequenza[3, riga].Value.ToString();
             dataGridSequenza[3, riga].Value = dataGridSequenza[3, riga + 1].Value;
             dataGridSequenza[3, riga + 1].Value = s;
-            s = dataGridSequenza[4, riga].Value.ToString();
+            s = dataGridSequenza[4, riga].Value?.ToString();
             dataGridSequenza[4, riga].Value = dataGridSequenza[4, riga + 1].Value;
             dataGridSequenza[4, riga + 1].Value = s;
             dataGridSequenza.Rows[riga + 1].Selected = true;
@@ -337,6 +353,7 @@ namespace Evteno
                         secondi *= Int32.Parse(dataGridSequenza[2, i].Value.ToString());
                         sec += secondi;
                         dataGridSequenza[4, i].Value = String.Format("{0:d2}", b.TotalTime.Minutes) + ":" + String.Format("{0:d2}", b.TotalTime.Seconds);
+                        b.Dispose();
                     }
                 }
                 catch (Exception) { }
@@ -608,7 +625,6 @@ namespace Evteno
             this.dataGridSequenza.Size = new Size(648, 204);
             this.dataGridSequenza.TabIndex = 11;
             this.dataGridSequenza.CellClick += new DataGridViewCellEventHandler(this.dataGridSequenza_CellClick);
-            this.dataGridSequenza.CellContentDoubleClick += new DataGridViewCellEventHandler(this.dataGridSequenza_CellContentDoubleClick);
             this.dataGridSequenza.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridSequenza_CellContentDoubleClick);
             // 
             // Column1

@@ -77,6 +77,8 @@ namespace Evteno
 				li.SubItems.Add (oleDR.GetValue(oleDR.GetOrdinal("privilegi")).ToString ());
 				listUtenti.Items.Add (li);
 			}
+			oleDR.Close ();
+			cOleDb.Close ();
 		}
 
 		private void bntAnnulla_Click (object sender, System.EventArgs e)
@@ -257,17 +259,31 @@ namespace Evteno
 			string s = "DELETE * FROM utenti";
 			OleDbCommand oleCmd = new OleDbCommand (s, cOleDb);
 			cOleDb.Open ();
-			oleCmd.ExecuteNonQuery ();
-			foreach (ListViewItem li in listUtenti.Items)
+			// The users are replaced all together or not at all: a failed insert keeps the stored
+			// users and the dialog open.
+			oleCmd.Transaction = cOleDb.BeginTransaction ();
+			try
 			{
-				s = "INSERT INTO utenti ([user], [password], [descrizione], [privilegi]) VALUES (?, ?, ?, ?)";
-				oleCmd.CommandText = s;
-				oleCmd.Parameters.Clear ();
-				oleCmd.Parameters.AddWithValue ("@user", li.SubItems[0].Text);
-				oleCmd.Parameters.AddWithValue ("@password", li.SubItems[2].Text);
-				oleCmd.Parameters.AddWithValue ("@descrizione", li.SubItems[1].Text);
-				oleCmd.Parameters.AddWithValue ("@privilegi", int.Parse (li.SubItems[3].Text));
 				oleCmd.ExecuteNonQuery ();
+				foreach (ListViewItem li in listUtenti.Items)
+				{
+					s = "INSERT INTO utenti ([user], [password], [descrizione], [privilegi]) VALUES (?, ?, ?, ?)";
+					oleCmd.CommandText = s;
+					oleCmd.Parameters.Clear ();
+					oleCmd.Parameters.AddWithValue ("@user", li.SubItems[0].Text);
+					oleCmd.Parameters.AddWithValue ("@password", li.SubItems[2].Text);
+					oleCmd.Parameters.AddWithValue ("@descrizione", li.SubItems[1].Text);
+					oleCmd.Parameters.AddWithValue ("@privilegi", int.Parse (li.SubItems[3].Text));
+					oleCmd.ExecuteNonQuery ();
+				}
+				oleCmd.Transaction.Commit ();
+			}
+			catch (Exception ex)
+			{
+				oleCmd.Transaction.Rollback ();
+				cOleDb.Close ();
+				MessageBox.Show (ex.Message, "Uscita", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
 			}
 			cOleDb.Close ();
 			Close ();

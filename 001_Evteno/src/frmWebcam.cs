@@ -64,6 +64,7 @@ namespace Evteno
 			oleCmd.Parameters.AddWithValue ("@user", (object)user ?? DBNull.Value);
 			cOleDb.Open ();
 			oleCmd.ExecuteNonQuery ();
+			cOleDb.Close ();
 			if (!exiting)
 			{
 				e.Cancel = true;

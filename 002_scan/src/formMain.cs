@@ -35,9 +35,10 @@ namespace scan
                 {
                     if (unicast.Address.AddressFamily.ToString().Equals("InterNetwork"))
                     {
+                        UdpClient c = new UdpClient();
+                        UdpClient cSerial = new UdpClient();
                         try
                         {
-                            UdpClient c = new UdpClient();
 
                             c.EnableBroadcast = false;
                             IPEndPoint localEndPoint = new IPEndPoint(IPAddress.Any, 5151);
@@ -46,7 +47,6 @@ namespace scan
                             IPAddress groupAddress = IPAddress.Parse("224.0.5.129");
                             c.JoinMulticastGroup(groupAddress, unicast.Address);
                             
-                            UdpClient cSerial = new UdpClient();
                             localEndPoint = new IPEndPoint(unicast.Address, 5151);
                             cSerial.Client.Bind(localEndPoint);
                             IPAddress serialgroupAddress = IPAddress.Parse("224.0.5.128");
@@ -97,6 +97,8 @@ namespace scan
                         catch (Exception ex)
                         {
                             Console.WriteLine(ex.Message);
+                            c.Close();
+                            cSerial.Close();
                         }
                     }
                 }
@@ -125,7 +127,7 @@ namespace scan
 
         private void listDispositivi_DoubleClick(object sender, EventArgs e)
         {
-            if (listDispositivi.FocusedItem.Index >= 0)
+            if (listDispositivi.FocusedItem != null && listDispositivi.SelectedItems.Count > 0)
             {
                 ListViewItem index = listDispositivi.SelectedItems[0];
                 formSetIp f = new formSetIp();

@@ -36,11 +36,11 @@ namespace scan
                         break;
                     if (unicast.Address.AddressFamily.ToString().Equals("InterNetwork"))
                     {
+                        UdpClient c = new UdpClient();
+                         
+                        UdpClient cSerial = new UdpClient();
                         try
                         {
-                            UdpClient c = new UdpClient();
-                         
-                            UdpClient cSerial = new UdpClient();
 
 
                             c.EnableBroadcast = false;
@@ -116,6 +116,8 @@ namespace scan
                         }
                         catch (Exception)
                         {
+                            c.Close();
+                            cSerial.Close();
                         }
                     }
                 }
@@ -167,11 +169,11 @@ namespace scan
                         break;
                     if (unicast.Address.AddressFamily.ToString().Equals("InterNetwork"))
                     {
+                        UdpClient c = new UdpClient();
+
+                        UdpClient cSerial = new UdpClient();
                         try
                         {
-                            UdpClient c = new UdpClient();
-
-                            UdpClient cSerial = new UdpClient();
 
 
                             c.EnableBroadcast = false;
@@ -228,6 +230,8 @@ namespace scan
                         }
                         catch (Exception)
                         {
+                            c.Close();
+                            cSerial.Close();
                         }
                     }
                 }

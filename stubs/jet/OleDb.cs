@@ -38,6 +38,31 @@ namespace System.Data.OleDb
 		{
 			sqlite.Dispose();
 		}
+
+		public OleDbTransaction BeginTransaction()
+		{
+			return new OleDbTransaction(sqlite.BeginTransaction());
+		}
+	}
+
+	public class OleDbTransaction
+	{
+		internal SqliteTransaction sqlite;
+
+		internal OleDbTransaction(SqliteTransaction sqlite)
+		{
+			this.sqlite = sqlite;
+		}
+
+		public void Commit()
+		{
+			sqlite.Commit();
+		}
+
+		public void Rollback()
+		{
+			sqlite.Rollback();
+		}
 	}
 
 	public class OleDbParameterCollection
@@ -61,6 +86,7 @@ namespace System.Data.OleDb
 		OleDbConnection connection;
 
 		public string CommandText { get; set; }
+		public OleDbTransaction Transaction { get; set; }
 		public OleDbParameterCollection Parameters { get; } = new OleDbParameterCollection();
 
 		public OleDbCommand(string cmdText, OleDbConnection connection)
@@ -115,6 +141,8 @@ namespace System.Data.OleDb
 		SqliteCommand Sqlite(string sql)
 		{
 			SqliteCommand cmd = new SqliteCommand(sql, connection.sqlite);
+			if (Transaction != null)
+				cmd.Transaction = Transaction.sqlite;
 			foreach (object value in Parameters.values)
 			{
 				if (value == null)
