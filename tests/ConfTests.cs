@@ -49,9 +49,9 @@ namespace Tests
             }
         }
 
-        static void Call(object form, string handler)
+        static void Call(object form, string handler, object sender = null)
         {
-            try { form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { form, EventArgs.Empty }); }
+            try { form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { sender ?? form, EventArgs.Empty }); }
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
@@ -89,6 +89,15 @@ namespace Tests
         }
 
         static void Exec(string sql) { Rows(sql); }
+
+        // Jet refuses a text longer than its field; SQLite is told so for one table's column while body runs.
+        static T FieldSize<T>(string table, string column, int size, Func<T> body)
+        {
+            Exec("CREATE TRIGGER size BEFORE INSERT ON " + table + " WHEN length(NEW." + column + ") > " + size +
+                 " BEGIN SELECT RAISE(ABORT, 'The field is too small to accept the amount of data you attempted to add.'); END");
+            try { return body(); }
+            finally { Exec("DROP TRIGGER size"); }
+        }
 
         [Fact]
         public void E13_UsersAddedModifiedDeletedSavedAndTheNewUserLogsInWithThosePrivileges()
@@ -312,6 +321,110 @@ namespace Tests
             Assert.Equal(week[6], sunday);
             Assert.Equal(week[6], sundayAfter);
             Assert.Equal(new[] { "1|08:30", "7|09:00", "24/12/2026|10:00" }, Rows("SELECT giorno, ora FROM schedule"));
+        }
+
+        [Fact]
+        public void UsersOkWhoseInsertIsRefusedKeepsTheStoredUsers()
+        {
+            frmMain main = Program.Start();
+            Exec("DELETE FROM utenti WHERE user<>'admin'; INSERT INTO utenti ([user], [password], [descrizione], [privilegi]) VALUES ('mario', 'pw', 'Mario', 8)");
+            var boxes = FieldSize("utenti", "descrizione", 50, () => Open(main, "toolStripUtenti_Click",
+                f =>
+                {
+                    Select(f, "admin");
+                    Call(f, "btnModifica_Click");
+                    Call(f, "btnOk_Click");
+                },
+                User(null, new string('x', 60), null)));
+
+            Assert.Single(boxes, b => b.Contains("The field is too small"));
+            Assert.Equal(new[] { "admin|Amministratore", "mario|Mario" }, Rows("SELECT user, descrizione FROM utenti ORDER BY user"));
+        }
+
+        [Fact]
+        public void ConfigurationReadsSixteenZonesAndOkWithNoStreamPortKeepsTheStreamAndSavesTheRest()
+        {
+            frmMain main = Program.Start();
+            Exec("DELETE FROM console; INSERT INTO console ([user], qualita, chime, chimevol, desc16, ip16, port16) VALUES ('all', 0, 0, 0, 'Garden', '239.0.0.16', '5016');" +
+                 "DELETE FROM tasti WHERE numero=20; DELETE FROM stream; INSERT INTO stream (streamip, streamport, qualita) VALUES ('239.1.1.1', 6000, 0)");
+            string zone16 = null;
+            var boxes = Open(main, "toolStripConfigura_Click", f =>
+            {
+                zone16 = Ui.Get<string[]>(f, "tasti_desc")[15];
+                C<TextBox>(f, "textStreamPort").Text = "";
+                C<TextBox>(f, "textRele1").Text = "6";
+                Call(f, "cmdOk_Click");
+            });
+            Exec("INSERT INTO tasti (numero) VALUES (20)");
+
+            Assert.Empty(boxes);
+            Assert.Equal("Garden", zone16);
+            Assert.Equal(new[] { "239.1.1.1|6000" }, Rows("SELECT streamip, streamport FROM stream"));
+            Assert.Equal(6, frmMain.trele1);
+        }
+
+        [Fact]
+        public void ConfigurationConnectsAgainWhenTheLocalServiceClosesTheConnection()
+        {
+            frmMain main = Program.Start();
+            var service = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 10016);
+            service.Start();
+            Func<bool> pending = () =>
+            {
+                var w = System.Diagnostics.Stopwatch.StartNew();
+                while (!service.Pending() && w.ElapsedMilliseconds < 5000) System.Threading.Thread.Sleep(50);
+                return service.Pending();
+            };
+            bool first = false, again = false;
+            try
+            {
+                Open(main, "toolStripConfigura_Click", f =>
+                {
+                    first = pending();
+                    if (first) service.AcceptTcpClient().Close();
+                    again = pending();
+                    Call(f, "cmdAnnulla_Click");
+                });
+            }
+            finally { service.Stop(); }
+            Assert.True(first);
+            Assert.True(again);
+        }
+
+        [Fact]
+        public void SequencePauseRowsMoveAndASaveThatIsRefusedKeepsTheStoredSequence()
+        {
+            frmMain main = Program.Start();
+            Exec("DELETE FROM sequenze; INSERT INTO sequenze (sequenza, indice, descrizione, messaggio, rip, pausa, conteggio) VALUES (1, 1, 'Morning', '<P>', 1, 3, 0)");
+            string moved = null;
+            var boxes = FieldSize("sequenze", "messaggio", 255, () => Open(main, "toolStripConfigura_Click",
+                f => Call(f, "btnSeq_Click", C<Button>(f, "btnSeq1")),
+                s =>
+                {
+                    DataGridView g = C<DataGridView>(s, "dataGridSequenza");
+                    Call(s, "btnAggiungi_Click");
+                    g.CurrentCell = g[0, 0];
+                    Call(s, "btnGiu_Click");
+                    moved = g[3, 1].Value + "|" + g[3, 0].Value;
+                    Call(s, "btnAggiungi_Click");
+                    Call(s, "cmdOk_Click");
+                    Call(s, "cmdAnnulla_Click");
+                },
+                d =>
+                {
+                    C<CheckBox>(d, "checkPausa").Checked = true;
+                    C<NumericUpDown>(d, "numPausa").Value = 7;
+                    Call(d, "cmdOk_Click");
+                },
+                d =>
+                {
+                    C<TextBox>(d, "textMessaggio").Text = "/" + new string('a', 300) + ".wav";
+                    Call(d, "cmdOk_Click");
+                }));
+
+            Assert.Equal("7|3", moved);
+            Assert.Single(boxes, b => b.Contains("The field is too small"));
+            Assert.Equal(new[] { "1|<P>|3" }, Rows("SELECT indice, messaggio, pausa FROM sequenze"));
         }
     }
 }

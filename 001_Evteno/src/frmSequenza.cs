@@ -243,9 +243,9 @@ namespace Evteno
 
             conn.Close();
             descrizione = textDescrizione.Text;
-            // The form is hidden, not closed, so the caller can still read descrizione. Annulla
-            // leaves "canc" there instead.
-            this.Hide();
+            // A modal form is closed, not disposed, so the caller can still read descrizione.
+            // Annulla leaves "canc" there instead.
+            Close();
         }
 
         private void btnSu_Click(object sender, EventArgs e)
@@ -309,7 +309,7 @@ namespace Evteno
         private void cmdAnnulla_Click(object sender, EventArgs e)
         {
             descrizione = "canc";
-            this.Hide();
+            Close();
         }
 
         private void dataGridSequenza_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
