@@ -5,7 +5,7 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build -v q -nologo stubs/device/device.csproj
-dotnet build -v q -nologo 001_Evteno/Evteno.csproj
+dotnet build -v q -nologo Evteno/Evteno.csproj
 export NETNS=${NETNS:-evteno}
 bash stubs/netns.sh
 mkdir -p run/devices
@@ -15,9 +15,9 @@ trap 'kill $devices' EXIT
 sleep 2
 case "$1" in
 scan)
-    ip netns exec $NETNS mono 002_scan/bin/Debug/net48/scan.exe ;;
+    ip netns exec $NETNS mono scan/bin/Debug/net48/scan.exe ;;
 evteno)
-    cd 001_Evteno/bin/Debug/net48
+    cd Evteno/bin/Debug/net48
     mkdir -p c:/evteno
     # Mono maps backslashes when it opens a file, not in File.Exists: the literal name points at the copy.
     [ -e c:/evteno/evteno.mdb ] && ln -sfn c:/evteno/evteno.mdb 'c:\evteno\evteno.mdb'

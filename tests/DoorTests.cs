@@ -215,7 +215,7 @@ namespace Tests
         // current (program) folder. Registering is the stand-in linphonecsh.exe's work.
         static string Built(string file)
         {
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_Evteno/bin/Debug/net48", file);
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../Evteno/bin/Debug/net48", file);
         }
 
         static void Sip(bool on)

@@ -13,7 +13,7 @@ namespace Tests
 
         static Program()
         {
-            string built = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_Evteno/bin/Debug/net48/evteno.mdb");
+            string built = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../Evteno/bin/Debug/net48/evteno.mdb");
             Directory.CreateDirectory(Path.Combine(Folder, "c:/evteno"));
             File.Copy(built, Path.Combine(Folder, "evteno.mdb"));
             // The SIP stand-in next to Evteno.exe (the test runner's shadow copy), where Mono's DllImport looks,

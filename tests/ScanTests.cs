@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The scan tool (002_scan) against the simulated devices of stubs/device/devices.txt.
+    // The scan tool (scan) against the simulated devices of stubs/device/devices.txt.
     public class ScanTests
     {
         const string Mac15 = "00 1E C0 0A 0B 0C";

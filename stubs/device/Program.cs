@@ -1,4 +1,4 @@
-// Device stand-in: simulates the network devices (intercoms) that 001_Evteno and 002_scan drive,
+// Device stand-in: simulates the network devices (intercoms) that Evteno and scan drive,
 // on 127.x addresses inside the evteno network namespace. Usage: mono device.exe <settings file> <state folder>
 using System;
 using System.Collections.Generic;
