@@ -264,7 +264,7 @@ namespace Evteno
 		}
 		
 
-		private void splitCotainer1_Panel1_Paint(object sender, PaintEventArgs e)
+		private void splitContainer1_Panel1_Paint(object sender, PaintEventArgs e)
 		{
             
 		}

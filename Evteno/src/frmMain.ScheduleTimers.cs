@@ -61,19 +61,19 @@ namespace Evteno
             WaveFormat waveFormat = new WaveFormat(32000, 16, 1);
             MediaFoundationResampler mediaFoundationResampler;
             if (isMp3)
-              mediaFoundationResampler = new MediaFoundationResampler((IWaveProvider) reader1, waveFormat);
+              mediaFoundationResampler = new MediaFoundationResampler(reader1, waveFormat);
             else
-              mediaFoundationResampler = new MediaFoundationResampler((IWaveProvider) reader2, waveFormat);
+              mediaFoundationResampler = new MediaFoundationResampler(reader2, waveFormat);
             mediaFoundationResampler.ResamplerQuality = 60;
-            this.fileLength = ((MediaFoundationTransform) mediaFoundationResampler).Read(buffer, 0, l);
+            this.fileLength = mediaFoundationResampler.Read(buffer, 0, l);
             mediaFoundationResampler.Dispose();
             this.fileRate = 32000;
             // The resampled audio is placed after one second of silence: 32000 samples at 32 kHz,
             // which is 64000 bytes, hence the byte offset 64000. fileLength is counted in samples,
             // so 3 s of audio (192000 bytes) gives 96000 + 32000 = 128000 samples.
             this.fileSamples = new short[this.fileLength / 2 + 32000];
-            Buffer.SetByte((Array) buffer, 0, (byte) 0);
-            Buffer.BlockCopy((Array) buffer, 0, (Array) this.fileSamples, 64000, this.fileLength);
+            Buffer.SetByte(buffer, 0, 0);
+            Buffer.BlockCopy(buffer, 0, this.fileSamples, 64000, this.fileLength);
             this.fileLength /= 2;
             this.fileLength += 32000;
           }
@@ -83,20 +83,20 @@ namespace Evteno
             WaveFormat waveFormat = new WaveFormat(16000, 16, 1);
             MediaFoundationResampler mediaFoundationResampler;
             if (isMp3)
-              mediaFoundationResampler = new MediaFoundationResampler((IWaveProvider) reader1, waveFormat);
+              mediaFoundationResampler = new MediaFoundationResampler(reader1, waveFormat);
             else
-              mediaFoundationResampler = new MediaFoundationResampler((IWaveProvider) reader2, waveFormat);
+              mediaFoundationResampler = new MediaFoundationResampler(reader2, waveFormat);
             mediaFoundationResampler.ResamplerQuality = 60;
-            this.fileLength = ((MediaFoundationTransform) mediaFoundationResampler).Read(buffer, 0, l);
+            this.fileLength = mediaFoundationResampler.Read(buffer, 0, l);
             mediaFoundationResampler.Dispose();
             this.fileRate = 16000;
             // Same layout as the 32 kHz case, but the leading silence is 16000 samples (32000
             // bytes), one second at 16 kHz.
             this.fileSamples = new short[this.fileLength / 2 + 16000];
-            Buffer.SetByte((Array) buffer, 0, (byte) 0);
+            Buffer.SetByte(buffer, 0, 0);
             // Ten fewer bytes are copied here than were read, so the last five samples of the
             // resampled data are left as zero.
-            Buffer.BlockCopy((Array) buffer, 0, (Array) this.fileSamples, 32000, this.fileLength - 10);
+            Buffer.BlockCopy(buffer, 0, this.fileSamples, 32000, this.fileLength - 10);
             this.fileLength /= 2;
             this.fileLength += 16000;
           }
@@ -112,7 +112,7 @@ namespace Evteno
           // Unconverted audio also gets one second of leading silence: fileRate samples, which is
           // fileRate * 2 bytes in the BlockCopy below.
           this.fileSamples = new short[offset / 2 + this.fileRate];
-          Buffer.BlockCopy((Array) buffer, 0, (Array) this.fileSamples, this.fileRate * 2, offset);
+          Buffer.BlockCopy(buffer, 0, this.fileSamples, this.fileRate * 2, offset);
           this.fileLength = this.fileSamples.Length;
           if (channels == 2)
           {
@@ -121,9 +121,9 @@ namespace Evteno
             // The leading silence is halved along with the audio.
             for (int index = 0; index + 1 < this.fileSamples.Length; index += 2)
             {
-              int num1 = (int) this.fileSamples[index];
-              int num2 = (int) this.fileSamples[index + 1];
-              this.fileSamples[index / 2] = (short) ((num1 + num2) / 2);
+              int left = this.fileSamples[index];
+              int right = this.fileSamples[index + 1];
+              this.fileSamples[index / 2] = (short) ((left + right) / 2);
             }
             this.fileLength /= 2;
           }
@@ -150,7 +150,7 @@ namespace Evteno
         {
           this.recorderSk.StopRecording();
           this.recorderSk.Dispose();
-          this.recorderSk = (WaveIn) null;
+          this.recorderSk = null;
         }
         // This WaveIn is not used for its audio. Its DataAvailable event fires every 50 ms and
         // drives RecorderOnDataAvailable. Its format is set to fileRate mono just before
@@ -171,7 +171,7 @@ namespace Evteno
           // configured interface. The group is joined with a TTL of 5.
           IPEndPoint localEP = new IPEndPoint(IPAddress.Parse(devaddr), 9005);
           this.udpSendStream = new UdpClient();
-          this.udpSendStream.Client.Bind((EndPoint) localEP);
+          this.udpSendStream.Client.Bind(localEP);
           IPAddress address = IPAddress.Parse(streamScheduleAddr);
           this.udpSendStream.JoinMulticastGroup(address, 5);
           this.remoteepStream = new IPEndPoint(address, streamSchedulePort);
@@ -189,7 +189,7 @@ namespace Evteno
           this.Schedule = false;
           this.recorderSk.StopRecording();
           this.recorderSk.Dispose();
-          this.recorderSk = (WaveIn) null;
+          this.recorderSk = null;
           throw;
         }
       }
@@ -198,7 +198,7 @@ namespace Evteno
         // Any error while loading the file also stops timer3, so a running sequence does not move
         // on to its next step.
         this.timer3.Enabled = false;
-        int num = (int) MessageBox.Show("Lo scheduling dei messaggi si è interrotto per il sequente motivo: " + ex.Message + " Verificare la configurazione", "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show("Lo scheduling dei messaggi si è interrotto per il sequente motivo: " + ex.Message + " Verificare la configurazione", "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         this.lblScheduling.BackColor = Color.LightGreen;
         this.buttonStop.Visible = false;
       }
@@ -206,58 +206,58 @@ namespace Evteno
 
     /// <summary>
     /// Encodes one 16-bit PCM sample as G.711 A-law. Positive values use the sign/XOR mask 0xD5 and
-    /// negative values use 0x55. numArray holds the upper bound of each of the 8 segments. Example:
+    /// negative values use 0x55. segEnd holds the upper bound of each of the 8 segments. Example:
     /// 1000 falls in segment 2 (at most 1023), giving (2 &lt;&lt; 4) | ((1000 &gt;&gt; 5) &amp; 15)
     /// = 32 | 15 = 47, and 47 ^ 213 = 250.
     /// </summary>
     private byte pcm2a(short pcm_val)
     {
-      int num1 = 15;
-      int num2 = 4;
-      byte num3;
-      byte num4 = 8;
-      short[] numArray = new short[8]
+      int quantMask = 15;
+      int segShift = 4;
+      byte mask;
+      byte seg = 8;
+      short[] segEnd = new short[8]
       {
-        (short) 255,
-        (short) 511,
-        (short) 1023,
-        (short) 2047,
-        (short) 4095,
-        (short) 8191,
-        (short) 16383,
+        255,
+        511,
+        1023,
+        2047,
+        4095,
+        8191,
+        16383,
         short.MaxValue
       };
-      if ((int) pcm_val >= 0)
+      if (pcm_val >= 0)
       {
-        num3 = (byte) 213;
+        mask = 213;
       }
       else
       {
-        num3 = (byte) 85;
+        mask = 85;
         // -32768 has no positive counterpart in a short, so it is clamped to -32767 before it is
         // negated.
-        if ((int) pcm_val == -32768)
-          pcm_val = (short) -32767;
-        pcm_val = (short) -(int) pcm_val;
+        if (pcm_val == -32768)
+          pcm_val = -32767;
+        pcm_val = (short) -pcm_val;
       }
       for (int index = 0; index < 8; ++index)
       {
-        if ((int) pcm_val <= (int) numArray[index])
+        if (pcm_val <= segEnd[index])
         {
-          num4 = (byte) index;
+          seg = (byte) index;
           break;
         }
       }
-      if ((int) num4 >= 8)
-        return (byte) ((127 ^ (int) num3) & (int) byte.MaxValue);
-      byte num5 = (byte) ((uint) num4 << num2);
+      if (seg >= 8)
+        return (byte) ((127 ^ mask) & byte.MaxValue);
+      byte aval = (byte) (seg << segShift);
       // Segments 0 and 1 share the same step size, so both take their four mantissa bits from bits
       // 4 to 7.
-      if ((int) num4 < 2)
-        num5 |= (byte) (((int) pcm_val >> 4) & num1);
+      if (seg < 2)
+        aval |= (byte) ((pcm_val >> 4) & quantMask);
       else
-        num5 |= (byte) (((int) pcm_val >> (int) num4 + 3) & num1);
-      return (byte) (((int) num5 ^ (int) num3) & (int) byte.MaxValue);
+        aval |= (byte) ((pcm_val >> seg + 3) & quantMask);
+      return (byte) ((aval ^ mask) & byte.MaxValue);
     }
 
     private void timer2_Tick(object sender, EventArgs e)
@@ -286,11 +286,11 @@ namespace Evteno
         if (this.regstat > 0)
           --this.regstat;
         linphoneStatusHook(status);
-        if (status.ToString().Contains("offhook") && !this.btnTel.Tag.Equals((object) "IDLE"))
+        if (status.ToString().Contains("offhook") && !this.btnTel.Tag.Equals("IDLE"))
         {
           Log.WriteLog("CALL ended");
-          this.btnTel.Tag = (object) "IDLE";
-          this.btnTel.Image = (Image) Resources.tel_verde;
+          this.btnTel.Tag = "IDLE";
+          this.btnTel.Image = Resources.tel_verde;
           this.hangup.Hide();
           this.calling.Hide();
           // The device list is cleared of highlight colours when a call ends.
@@ -313,12 +313,12 @@ namespace Evteno
           this.buttonTel3.BackColor = Color.LightGray;
           this.buttonTel4.BackColor = Color.LightGray;
         }
-        if (status.ToString().Contains("Incoming call") && !this.btnTel.Tag.Equals((object) "INCOMING"))
+        if (status.ToString().Contains("Incoming call") && !this.btnTel.Tag.Equals("INCOMING"))
         {
-          this.btnTel.Tag = (object) "INCOMING";
+          this.btnTel.Tag = "INCOMING";
           if (this.WindowState == FormWindowState.Minimized)
             this.WindowState = FormWindowState.Maximized;
-          Button button = (Button) null;
+          Button button = null;
           frmIncoming frmIncoming = new frmIncoming();
           // The caller is taken from character 18 of the status text onward. That text is then
           // matched against "sip:<tag>@" for each door button. If several buttons match, the last
@@ -328,28 +328,28 @@ namespace Evteno
           if (frmIncoming.from.Contains("sip:" + this.buttonTel1.Tag?.ToString() + "@"))
           {
             this.tabMain.SelectedIndex = 2;
-            this.pictureConsole1.Tag = (object) "v";
+            this.pictureConsole1.Tag = "v";
             button = this.buttonTel1;
             this.ShowDoor(0);
           }
           if (frmIncoming.from.Contains("sip:" + this.buttonTel2.Tag?.ToString() + "@"))
           {
             this.tabMain.SelectedIndex = 2;
-            this.pictureConsole2.Tag = (object) "v";
+            this.pictureConsole2.Tag = "v";
             button = this.buttonTel2;
             this.ShowDoor(1);
           }
           if (frmIncoming.from.Contains("sip:" + this.buttonTel3.Tag?.ToString() + "@"))
           {
             this.tabMain.SelectedIndex = 2;
-            this.pictureConsole3.Tag = (object) "v";
+            this.pictureConsole3.Tag = "v";
             button = this.buttonTel3;
             this.ShowDoor(2);
           }
           if (frmIncoming.from.Contains("sip:" + this.buttonTel4.Tag?.ToString() + "@"))
           {
             this.tabMain.SelectedIndex = 2;
-            this.pictureConsole4.Tag = (object) "v";
+            this.pictureConsole4.Tag = "v";
             button = this.buttonTel4;
             this.ShowDoor(3);
           }
@@ -357,10 +357,10 @@ namespace Evteno
           inTimer2 = true;
           frmIncoming.ShowDialog();
           // The camera tags are cleared once the dialog closes, whichever way it was answered.
-          this.pictureConsole1.Tag = (object) "";
-          this.pictureConsole2.Tag = (object) "";
-          this.pictureConsole3.Tag = (object) "";
-          this.pictureConsole4.Tag = (object) "";
+          this.pictureConsole1.Tag = "";
+          this.pictureConsole2.Tag = "";
+          this.pictureConsole3.Tag = "";
+          this.pictureConsole4.Tag = "";
           inTimer2 = false;
           // "R" means the operator rejected the call. Any other reply answers it.
           if (frmIncoming.reply.Equals("R"))
@@ -383,11 +383,11 @@ namespace Evteno
         }
         if (status.ToString().Contains("answered") || status.ToString().Contains("Call out"))
         {
-          if (!this.btnTel.Tag.Equals((object) "CONNECT"))
+          if (!this.btnTel.Tag.Equals("CONNECT"))
           {
             Log.WriteLog("CALL answered");
-            this.btnTel.Tag = (object) "CONNECT";
-            this.btnTel.Image = (Image) Resources.tel_rosso;
+            this.btnTel.Tag = "CONNECT";
+            this.btnTel.Image = Resources.tel_rosso;
             this.hangup.user = this.curruser;
             this.hangup.Show();
             this.calling.Hide();
@@ -403,10 +403,10 @@ namespace Evteno
               this.buttonTel4.BackColor = Color.Red;
           }
         }
-        if ((status.ToString().Contains("dialing") || status.ToString().Contains("ringing")) && !this.btnTel.Tag.Equals((object) "CALLING"))
+        if ((status.ToString().Contains("dialing") || status.ToString().Contains("ringing")) && !this.btnTel.Tag.Equals("CALLING"))
         {
-          this.btnTel.Tag = (object) "CALLING";
-          this.btnTel.Image = (Image) Resources.tel_azzurro;
+          this.btnTel.Tag = "CALLING";
+          this.btnTel.Image = Resources.tel_azzurro;
           this.sipstatus = "CALLING";
           this.calling.Show();
         }
@@ -422,7 +422,7 @@ namespace Evteno
           {
             this.recorderSk.StopRecording();
             this.recorderSk.Dispose();
-            this.recorderSk = (WaveIn) null;
+            this.recorderSk = null;
           }
           if (this.udpSendStream.Client != null)
           {
@@ -454,7 +454,7 @@ namespace Evteno
         {
           // Each element is read, decremented and written back, so the list keeps the decremented
           // relay timers. One tick is one countdown unit.
-          TemaDevice device = Enumerable.ElementAt<TemaDevice>((IEnumerable<TemaDevice>) dev, index);
+          TemaDevice device = dev.ElementAt(index);
           if (device.timRele1 > 0)
             --device.timRele1;
           if (device.timRele2 > 0)
@@ -500,13 +500,13 @@ namespace Evteno
       }
       // delImage clears the snapshot for one tick and is then always reset to 0.
       if (this.delImage > 0)
-        this.pictureBox1.Image = (Image) null;
+        this.pictureBox1.Image = null;
       this.delImage = 0;
       if (dev != null && this.streamDev != null)
       {
         for (int index = 0; index < this.streamDev.Count; ++index)
         {
-          StreamDevice streamDevice = Enumerable.ElementAt<StreamDevice>((IEnumerable<StreamDevice>) this.streamDev, index);
+          StreamDevice streamDevice = this.streamDev.ElementAt(index);
           if (streamDevice.timer > 0)
             --streamDevice.timer;
           this.streamDev[index] = streamDevice;
@@ -516,7 +516,7 @@ namespace Evteno
           {
             this.streamDev.RemoveAt(index--);
             Console.WriteLine("stop stream");
-            Log.WriteLog("STOP stream - from: " + streamDevice.src + " to: " + streamDevice.dst + ":" + (object) streamDevice.port + " (" + streamDevice.desc + streamDevice.codec + ")");
+            Log.WriteLog("STOP stream - from: " + streamDevice.src + " to: " + streamDevice.dst + ":" + streamDevice.port + " (" + streamDevice.desc + streamDevice.codec + ")");
             this.monitorChange = true;
           }
         }
@@ -527,26 +527,26 @@ namespace Evteno
         this.dataGridMonitor.Rows.Clear();
         for (int index = 0; index < this.streamDev.Count; ++index)
         {
-          StreamDevice streamDevice = Enumerable.ElementAt<StreamDevice>((IEnumerable<StreamDevice>) this.streamDev, index);
-          string[] strArray = new string[3];
-          strArray[0] = streamDevice.src;
-          strArray[1] = streamDevice.dst + " / " + (object) streamDevice.port;
-          strArray[2] = streamDevice.desc + streamDevice.codec;
-          this.dataGridMonitor.Rows.Add((object[]) strArray);
+          StreamDevice streamDevice = this.streamDev.ElementAt(index);
+          string[] cells = new string[3];
+          cells[0] = streamDevice.src;
+          cells[1] = streamDevice.dst + " / " + streamDevice.port;
+          cells[2] = streamDevice.desc + streamDevice.codec;
+          this.dataGridMonitor.Rows.Add(cells);
         }
         this.monitorChange = false;
       }
-      bool flag = false;
+      bool doorPopUp = false;
       // Door pop-ups are checked only when PopUp is enabled.
       for (int index = 0; index < 4 && this.PopUp; ++index)
       {
         if (this.videoSocket[index] != null && this.videoSocket[index].PopUp)
         {
           this.ShowDoor(index);
-          flag = true;
+          doorPopUp = true;
         }
       }
-      if (flag)
+      if (doorPopUp)
       {
         this.tabMain.SelectedIndex = 2;
         // Turning TopMost on and then off brings the window to the front without leaving it always
@@ -555,17 +555,17 @@ namespace Evteno
         this.BringToFront();
         this.TopMost = false;
       }
-      if (flag && this.WindowState == FormWindowState.Minimized)
+      if (doorPopUp && this.WindowState == FormWindowState.Minimized)
       {
         this.WindowState = FormWindowState.Maximized;
         // Tag "M" records that the window was maximized only because of a pop-up. When no pop-up
         // is active on a later tick, such a window is minimized again and the tag is cleared.
-        this.Tag = (object) "M";
+        this.Tag = "M";
       }
-      if (flag || this.WindowState != FormWindowState.Maximized || !this.Tag.ToString().Equals("M"))
+      if (doorPopUp || this.WindowState != FormWindowState.Maximized || !this.Tag.ToString().Equals("M"))
         return;
       this.WindowState = FormWindowState.Minimized;
-      this.Tag = (object) "";
+      this.Tag = "";
     }
 
     private void lblScheduling_Click(object sender, EventArgs e)
@@ -594,28 +594,28 @@ namespace Evteno
       // Relays may be switched only by users with privilege bit 1 or bit 128.
       if ((this.privilegi & 1) != 1 && (this.privilegi & 128) != 128)
       {
-        int num1 = (int) MessageBox.Show(this.RM.GetString("noperm"), this.RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show(this.RM.GetString("noperm"), this.RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       else
       {
         int index = this.listDispositivi.FocusedItem.Index;
         string oki = "";
-        TemaDevice device = Enumerable.ElementAt<TemaDevice>((IEnumerable<TemaDevice>) dev, index);
-        string[] strArray = this.lblAddr.Text.ToString().Split(' ');
+        TemaDevice device = dev.ElementAt(index);
+        string[] addrParts = this.lblAddr.Text.ToString().Split(' ');
         // A relay command is the relay number followed by the hold time as two digits. For
         // example, relay 1 with trele1 = 5 sends "105", and "100" or "200" switches the relay off.
-        string addr1 = "1" + string.Format("{0:d2}", (object) trele1);
-        string addr2 = "2" + string.Format("{0:d2}", (object) trele2);
+        string cmdRele1 = "1" + string.Format("{0:d2}", trele1);
+        string cmdRele2 = "2" + string.Format("{0:d2}", trele2);
 
         // The relay is chosen from the text of the sender control: a "1" or a "2" in it.
         if (sender.ToString().Contains("1"))
         {
-          Log.WriteLog("ACTIVATED relay #1 on " + strArray[0]);
+          Log.WriteLog("ACTIVATED relay #1 on " + addrParts[0]);
           // Pressing the button while its timer is still running switches the relay off early
           // instead of re-arming it.
           if (this.timRele1 > 0)
           {
-            this.StartClient("100", strArray[0], ref oki);
+            this.StartClient("100", addrParts[0], ref oki);
             this.btnRele1.ResetBackColor();
             this.btnRele1.UseVisualStyleBackColor = true;
             this.btnRele1.ForeColor = Color.Black;
@@ -626,7 +626,7 @@ namespace Evteno
           }
           else
           {
-            this.StartClient(addr1, strArray[0], ref oki);
+            this.StartClient(cmdRele1, addrParts[0], ref oki);
             this.btnRele1.BackColor = Color.Green;
             this.btnRele1.UseVisualStyleBackColor = false;
             this.btnRele1.ForeColor = Color.White;
@@ -638,10 +638,10 @@ namespace Evteno
         // Relay 2 follows the same on/off toggle as relay 1.
         if (!sender.ToString().Contains("2"))
           return;
-        Log.WriteLog("ACTIVATED relay #2 on " + strArray[0]);
+        Log.WriteLog("ACTIVATED relay #2 on " + addrParts[0]);
         if (this.timRele2 > 0)
         {
-          this.StartClient("200", strArray[0], ref oki);
+          this.StartClient("200", addrParts[0], ref oki);
           this.btnRele2.ResetBackColor();
           this.btnRele2.UseVisualStyleBackColor = true;
           this.btnRele2.ForeColor = Color.Black;
@@ -651,7 +651,7 @@ namespace Evteno
         }
         else
         {
-          this.StartClient(addr2, strArray[0], ref oki);
+          this.StartClient(cmdRele2, addrParts[0], ref oki);
           this.btnRele2.BackColor = Color.Green;
           this.btnRele2.UseVisualStyleBackColor = false;
           this.btnRele2.ForeColor = Color.White;
@@ -693,20 +693,20 @@ namespace Evteno
         httpWebRequest.Timeout = 1000;
         response = httpWebRequest.GetResponse();
         Stream responseStream = response.GetResponseStream();
-        int num1 = 0;
+        int length = 0;
         while (true)
         {
-          int num2 = responseStream.Read(buffer, num1, 1000);
-          if (num2 != 0)
-            num1 += num2;
+          int read = responseStream.Read(buffer, length, 1000);
+          if (read != 0)
+            length += read;
           else
             break;
         }
-        Bitmap image = (Bitmap) Image.FromStream((Stream) new MemoryStream(buffer, 0, num1));
-        pb.Image = (Image) image;
+        Bitmap image = (Bitmap) Image.FromStream(new MemoryStream(buffer, 0, length));
+        pb.Image = image;
         // The same bitmap is shared with the webcam window when it is open.
         if (frmWC != null)
-          frmWC.pb.Image = (Image) image;
+          frmWC.pb.Image = image;
         response.Close();
       }
       catch (Exception ex)
@@ -732,19 +732,19 @@ namespace Evteno
         httpWebRequest.Timeout = 1000;
         response = httpWebRequest.GetResponse();
         Stream responseStream = response.GetResponseStream();
-        int num1 = 0;
+        int length = 0;
         while (true)
         {
-          int num2 = responseStream.Read(buffer, num1, 1000);
-          if (num2 != 0)
-            num1 += num2;
+          int read = responseStream.Read(buffer, length, 1000);
+          if (read != 0)
+            length += read;
           else
             break;
         }
-        Bitmap image = (Bitmap) Image.FromStream((Stream) new MemoryStream(buffer, 0, num1));
+        Bitmap image = (Bitmap) Image.FromStream(new MemoryStream(buffer, 0, length));
         // Runs on the video console thread: the picture box is set on its own (UI) thread, unless
         // the door has been given another address meanwhile.
-        ConsoleImage[n].BeginInvoke((MethodInvoker) (() => { if (addr.Equals(indirizzi[n])) ConsoleImage[n].Image = (Image) image; }));
+        ConsoleImage[n].BeginInvoke((MethodInvoker) (() => { if (addr.Equals(indirizzi[n])) ConsoleImage[n].Image = image; }));
         response.Close();
       }
       catch (Exception ex)
@@ -774,19 +774,19 @@ namespace Evteno
       // Returns a bit mask of zones, with bit 0 always set. Each key that has both an ip and a
       // port and a number below keyZone sets bit (numero / 16). For example, key 35 sets bit 2
       // (value 4), giving 5.
-      int num1 = 1;
+      int zones = 1;
       while (reader.Read())
       {
-        int int32 = reader.GetInt32(reader.GetOrdinal("numero"));
+        int numero = reader.GetInt32(reader.GetOrdinal("numero"));
         if (!reader.GetValue(reader.GetOrdinal("ip")).ToString().Equals("") && !reader.GetValue(reader.GetOrdinal("port")).ToString().Equals(""))
         {
-          int num2 = int32 / 16;
-          if (int32 < keyZone)
-            num1 |= (int) Math.Pow(2.0, (double) num2);
+          int zona = numero / 16;
+          if (numero < keyZone)
+            zones |= (int) Math.Pow(2.0, zona);
         }
       }
       oleDbConnection.Close();
-      return num1;
+      return zones;
     }
 
     private void toolStripMemoria_Click(object sender, EventArgs e)
@@ -800,7 +800,7 @@ namespace Evteno
 
     private void timer3_Tick(object sender, EventArgs e)
     {
-      Console.WriteLine("---->{0}", (object) this.indiceSequenza);
+      Console.WriteLine("---->{0}", this.indiceSequenza);
       OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER");
       // One tick handles one row of the sequence, located by sequence number and step index.
       string cmdText = "SELECT * FROM sequenze WHERE sequenza=" + numeroSequenza.ToString() + " AND indice=" + this.indiceSequenza.ToString();
@@ -810,8 +810,8 @@ namespace Evteno
       if (reader.Read())
       {
         string str = reader.GetValue(reader.GetOrdinal("messaggio")).ToString();
-        int num1 = reader.GetInt32(reader.GetOrdinal("rip"));
-        int num2 = reader.GetInt32(reader.GetOrdinal("conteggio"));
+        int rip = reader.GetInt32(reader.GetOrdinal("rip"));
+        int conteggio = reader.GetInt32(reader.GetOrdinal("conteggio"));
         this.pausaSequenza = reader.GetInt32(reader.GetOrdinal("pausa"));
 
         // A "<P>" row is a pause: the next tick fires after pausa seconds, and the index moves
@@ -823,7 +823,7 @@ namespace Evteno
           ++this.indiceSequenza;
           this.sequenzaInPausa = true;
         }
-        else if (num2 >= num1)
+        else if (conteggio >= rip)
         {
           ++this.indiceSequenza;
           if (this.sequenzaRandom)
@@ -839,8 +839,7 @@ namespace Evteno
           this.SendScheduleFile(str, this.ipSequenza, int.Parse(this.portSequenza));
           this.timer3.Enabled = false;
           reader.Close();
-          int num3 = num2 + 1;
-          cmdText = "UPDATE sequenze SET conteggio=" + num3.ToString() + " WHERE sequenza=" + numeroSequenza.ToString() + " AND indice=" + this.indiceSequenza.ToString();
+          cmdText = "UPDATE sequenze SET conteggio=" + (conteggio + 1).ToString() + " WHERE sequenza=" + numeroSequenza.ToString() + " AND indice=" + this.indiceSequenza.ToString();
           cmd.CommandText = cmdText;
           cmd.ExecuteNonQuery();
         }
@@ -866,7 +865,7 @@ namespace Evteno
         // The end-of-sequence message is shown once, only for sequences started from the dialog.
         if (this.messaggioSequenza)
         {
-          int num = (int) MessageBox.Show(this.RM.GetString("seqfine"), this.RM.GetString("sequenza"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+          MessageBox.Show(this.RM.GetString("seqfine"), this.RM.GetString("sequenza"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         this.messaggioSequenza = false;
       }
@@ -882,7 +881,7 @@ namespace Evteno
         frmLanciaSequenza.numeroSequenza = numeroSequenza;
         frmLanciaSequenza.indiceSequenza = this.indiceSequenza;
       }
-      int num = (int) frmLanciaSequenza.ShowDialog((IWin32Window) this);
+      frmLanciaSequenza.ShowDialog(this);
       // numeroSequenza = -1 means no sequence was chosen. numeroZona = -2 asks for the running
       // sequence to be stopped.
       if (frmLanciaSequenza.numeroSequenza != -1)
@@ -912,9 +911,8 @@ namespace Evteno
       // If the zone has no row in tasti, nothing starts and the previous state is left as it was.
       this.indiceSequenza = 1;
       numeroSequenza = sequenza;
-      int num = zona;
       OleDbConnection oleDbConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER");
-      OleDbCommand oleDbCommand = new OleDbCommand("SELECT * FROM tasti WHERE numero=" + num.ToString(), oleDbConnection);
+      OleDbCommand oleDbCommand = new OleDbCommand("SELECT * FROM tasti WHERE numero=" + zona.ToString(), oleDbConnection);
       oleDbConnection.Open();
       OleDbDataReader reader = oleDbCommand.ExecuteReader();
       if (reader.Read())
@@ -926,7 +924,7 @@ namespace Evteno
         {
           if (interattivo)
           {
-            int num1 = (int) MessageBox.Show(this.RM.GetString("alreadystream"), this.RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(this.RM.GetString("alreadystream"), this.RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
           }
           oleDbConnection.Close();
           return;
@@ -956,7 +954,7 @@ namespace Evteno
     /// </summary>
     private int GeneraIndiceRandom(int sequenza, int indice)
     {
-      int num1 = 1;
+      int indiceRandom = 1;
       OleDbConnection oleDbConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER");
       string cmdText = "SELECT indice FROM sequenze WHERE sequenza=" + sequenza.ToString() + " ORDER BY indice DESC";
       OleDbCommand oleDbCommand = new OleDbCommand(cmdText, oleDbConnection);
@@ -964,16 +962,16 @@ namespace Evteno
       OleDbDataReader reader = oleDbCommand.ExecuteReader();
       if (reader.Read())
       {
-        int int32 = reader.GetInt32(reader.GetOrdinal("indice"));
-        num1 = new Random().Next(1, int32 + 1);
-        Console.WriteLine(num1.ToString());
+        int maxIndice = reader.GetInt32(reader.GetOrdinal("indice"));
+        indiceRandom = new Random().Next(1, maxIndice + 1);
+        Console.WriteLine(indiceRandom.ToString());
       }
       reader.Close();
       cmdText = "UPDATE sequenze SET conteggio=0 WHERE sequenza=" + sequenza.ToString();
       oleDbCommand.CommandText = cmdText;
       oleDbCommand.ExecuteNonQuery();
       oleDbConnection.Close();
-      return num1;
+      return indiceRandom;
     }
 
     public int IndiceSequenza

@@ -104,7 +104,7 @@ namespace scan
             this.MinimizeBox = false;
             this.Name = "formMain";
             this.Text = "Device Scan - V. 1.0.2  - Example Networks";
-            this.Load += new System.EventHandler(this.fromMain_Load);
+            this.Load += new System.EventHandler(this.formMain_Load);
             this.Resize += new System.EventHandler(this.formMain_Resize);
             this.ResumeLayout(false);
 

@@ -136,7 +136,7 @@ namespace scan
             }
         }
 
-        private void fromMain_Load(object sender, EventArgs e)
+        private void formMain_Load(object sender, EventArgs e)
         {
 
         }
