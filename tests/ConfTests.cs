@@ -100,7 +100,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E13_UsersAddedModifiedDeletedSavedAndTheNewUserLogsInWithThosePrivileges()
+        public void UsersAddedModifiedDeletedSavedAndTheNewUserLogsInWithThosePrivileges()
         {
             frmMain main = Program.Start();
             Exec("DELETE FROM utenti WHERE user<>'admin'");
@@ -136,7 +136,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E14_ConfigurationSavedByOkOnAFreshConsoleTableReopensAndSetsTheRelays()
+        public void ConfigurationSavedByOkOnAFreshConsoleTableReopensAndSetsTheRelays()
         {
             // As on a brand-new database: upgradeDB meets no console table.
             Program.New();
@@ -178,7 +178,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E2_ALicenceTypedInTheGeneralTabIsSavedAndRefusedAtTheNextStart()
+        public void ALicenceTypedInTheGeneralTabIsSavedAndRefusedAtTheNextStart()
         {
             try
             {
@@ -255,7 +255,7 @@ namespace Tests
                     Call(f, "btnModifica_Click");
                     Call(f, "btnModifica_Click");
                     names = C<ListView>(f, "listUtenti").Items.Cast<ListViewItem>().Select(i => i.Text + "|" + i.SubItems[1].Text).ToArray();
-                    Call(f, "bntAnnulla_Click");
+                    Call(f, "btnAnnulla_Click");
                 },
                 User("admin", "taken", null), User("anna", "kept", null));
             Assert.Single(boxes, b => b.Contains("L'utente utilizzato esiste già."));
@@ -285,7 +285,7 @@ namespace Tests
                 Select(f, "anna");
                 foreach (var b in bits)
                     shown[b.Key] = C<CheckBox>(f, b.Key).Checked;
-                Call(f, "bntAnnulla_Click");
+                Call(f, "btnAnnulla_Click");
             });
             Assert.Equal(bits.ToDictionary(b => b.Key, b => b.Value.ToString()), set);
             Assert.Equal(bits.ToDictionary(b => b.Key, b => (b.Value & 0xA5) != 0), shown);

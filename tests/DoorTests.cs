@@ -14,7 +14,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Tests
 {
-    // The video console's doors (E15-E18): configuration, relays, pop-up, SIP calls, video console mode.
+    // The video console's doors: configuration, relays, pop-up, SIP calls, video console mode.
     public class DoorTests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
@@ -105,7 +105,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E15_DropDeviceOnDoor2_RelaysSettingsDelete_SingleViewArrows()
+        public void DropDeviceOnDoor2_RelaysSettingsDelete_SingleViewArrows()
         {
             frmMain f = Program.Start();
             try
@@ -185,7 +185,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E16_DoorButtonPopsTheConsoleUpUntilEnd()
+        public void DoorButtonPopsTheConsoleUpUntilEnd()
         {
             SetDoor(2, "Entrance door", "127.0.0.2", "201", 5, 3, false);
             Sql("UPDATE generale SET popup=1");
@@ -233,7 +233,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E17_RegisteredDialHangUpIncomingAnswerRefuse()
+        public void RegisteredDialHangUpIncomingAnswerRefuse()
         {
             SetDoor(2, "Entrance door", "127.0.0.2", "201", 5, 3, true);
             Sql("INSERT INTO varie (pbx) SELECT '' WHERE NOT EXISTS (SELECT * FROM varie)");
@@ -303,7 +303,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E18_VideoConsoleModeSkipsLoginAtEveryStart()
+        public void VideoConsoleModeSkipsLoginAtEveryStart()
         {
             Sql("UPDATE generale SET videoconsole=1");
             frmMain f = null;

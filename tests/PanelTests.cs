@@ -87,7 +87,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E3_ScanListsTheDevicesAndSelectionShowsThem()
+        public void ScanListsTheDevicesAndSelectionShowsThem()
         {
             frmMain f = Select(Program.Start(), "AD630S");
 
@@ -125,7 +125,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E4_PlayAndStopReachTheDevice()
+        public void PlayAndStopReachTheDevice()
         {
             File.Delete(Device("tmp/doplay"));
             File.Delete(Device("tmp/stopplay"));
@@ -159,7 +159,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E5_VolumeButtonsChangeTheLevel()
+        public void VolumeButtonsChangeTheLevel()
         {
             frmMain f = Select(Program.Start(), "AD630S");
             int v = int.Parse(File.ReadAllText(Device("volume")).Trim());
@@ -189,7 +189,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E6_RelayOnForTheConfiguredTimeThenBack()
+        public void RelayOnForTheConfiguredTimeThenBack()
         {
             frmMain f = Select(Program.Start(), "AD630S");
             frmMain.trele1 = frmMain.trele2 = 2;
@@ -230,7 +230,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E7_InfoShowsTheDeviceTextAsABalloon()
+        public void InfoShowsTheDeviceTextAsABalloon()
         {
             frmMain f = Select(Program.Start(), "AD630S");
             Button info = C<Button>(f, "btnMoreInfo");
@@ -241,7 +241,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E8_BackupSavesTheDeviceConfiguration()
+        public void BackupSavesTheDeviceConfiguration()
         {
             frmMain f = Select(Program.Start(), "AD630S");
             string file = Temp();
@@ -252,7 +252,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E9_RestoreSendsTheFileAndRunsTheRestore()
+        public void RestoreSendsTheFileAndRunsTheRestore()
         {
             File.Delete(Device("root/default.txt"));
             File.Delete(Device("tmp/setdefault"));
@@ -279,7 +279,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E10_SerialAndMacGoToTheClipboard()
+        public void SerialAndMacGoToTheClipboard()
         {
             frmMain f = Select(Program.Start(), "AD630S");
             Ui.Click(f, "lblSN_Click", C<Label>(f, "lblSN"));
@@ -287,7 +287,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E11_ChangeSetsTheDeviceAddress()
+        public void ChangeSetsTheDeviceAddress()
         {
             frmMain f = Select(Program.Start(), "AD630S");
             string mac = null;
@@ -331,7 +331,7 @@ namespace Tests
         }
 
         [Fact]
-        public void E12_CameraPictureAndZoomWindowThatKeepsItsPlace()
+        public void CameraPictureAndZoomWindowThatKeepsItsPlace()
         {
             frmMain f = Select(Program.Start(), "AD630S");
             PictureBox pic = C<PictureBox>(f, "pictureBox1");

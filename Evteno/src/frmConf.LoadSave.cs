@@ -322,8 +322,7 @@ namespace Evteno
 								// arrives, and it goes out over the same stream.
 								if(attivazione>-1)
 								{
-									int zona=zona_attivazione;
-									string msg="attiva:"+attivazione.ToString()+"|"+txtMessage[attivazione-1].Text+"|"+tasti_ip[zona]+"|"+tasti_port[zona]+"|"+nudRip[attivazione-1].Value.ToString();
+									string msg="attiva:"+attivazione.ToString()+"|"+txtMessage[attivazione-1].Text+"|"+tasti_ip[zona_attivazione]+"|"+tasti_port[zona_attivazione]+"|"+nudRip[attivazione-1].Value.ToString();
 									Byte[] data = Encoding.ASCII.GetBytes(msg);
 									stream.Write(data, 0, data.Length);
 									cmdTest[attivazione-1].BackColor=Color.Red;
@@ -491,7 +490,7 @@ namespace Evteno
 				// here, and the exception ends up in the catch.
 				frmMain.trele1 = int.Parse(textRele1.Text);
 				frmMain.trele2 = int.Parse(textRele2.Text);
-				frmMain.videoconsole = textVideoConsole.Text;
+				frmMain.videoConsolePath = textVideoConsole.Text;
 			}
 			catch(Exception ex)
 			{

@@ -22,13 +22,13 @@ namespace Evteno
 
         private void btnStop_Click(object sender, EventArgs e)
         {
-            string IPAddress;
+            string ip;
             string[] SplitValues;
 
             SplitValues = lblAddr.Text.ToString().Split(' ');
-            IPAddress = SplitValues[0];
+            ip = SplitValues[0];
 
-            var clientSSH = new SshClient(IPAddress, "root", sshPassword);
+            var clientSSH = new SshClient(ip, "root", sshPassword);
 
             Cursor.Current = Cursors.WaitCursor;
             try
@@ -52,18 +52,18 @@ namespace Evteno
 
         private void playAlert(int msg)
         {
-            string IPAddress;
+            string ip;
             string[] SplitValues;
 
-            if( ((privilegi & 1) != 1) && ((privilegi & 8) != 8) )
+            if( ((privilegi & (int)PrivilegiOperatore.administrator) != (int)PrivilegiOperatore.administrator) && ((privilegi & 8) != 8) )
             {
                 MessageBox.Show(RM.GetString("noperm"), RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             SplitValues = lblAddr.Text.ToString().Split(' ');
-            IPAddress = SplitValues[0];
+            ip = SplitValues[0];
 
-            var clientSSH = new SshClient(IPAddress, "root", sshPassword);
+            var clientSSH = new SshClient(ip, "root", sshPassword);
 
             Cursor.Current = Cursors.WaitCursor;
             try
@@ -132,13 +132,13 @@ namespace Evteno
 
         private void btnBackup_Click(object sender, EventArgs e)
         {
-            if (((privilegi & 1) != 1) && ((privilegi & 2) != 2))
+            if (((privilegi & (int)PrivilegiOperatore.administrator) != (int)PrivilegiOperatore.administrator) && ((privilegi & 2) != 2))
             {
                 MessageBox.Show(RM.GetString("noperm"), RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
-            string IPAddress;
+            string ip;
             string[] SplitValues;
 
             formLogin FL = new formLogin(1);
@@ -151,14 +151,14 @@ namespace Evteno
                 return;
             }
             SplitValues = lblAddr.Text.ToString().Split(' ');
-            IPAddress = SplitValues[0];
+            ip = SplitValues[0];
 
             try
             {
                 // Create a request for the URL.   
                 Cursor.Current = Cursors.WaitCursor;
                 ServicePointManager.Expect100Continue = false;
-                HttpWebRequest request = WebRequest.Create("http://" + IPAddress + "/cgi-bin/system.cgi") as HttpWebRequest;
+                HttpWebRequest request = WebRequest.Create("http://" + ip + "/cgi-bin/system.cgi") as HttpWebRequest;
 
                 NetworkCredential myNetworkCredential = new NetworkCredential(FL.user, FL.password);
 
@@ -185,7 +185,7 @@ namespace Evteno
                 request.Abort();
 
                 //Lettura da URL
-                request = WebRequest.Create("http://" + IPAddress + "/backup.txt") as HttpWebRequest;
+                request = WebRequest.Create("http://" + ip + "/backup.txt") as HttpWebRequest;
 
                 // If required by the server, set the credentials.
                 myNetworkCredential = new NetworkCredential(FL.user, FL.password);
@@ -228,14 +228,14 @@ namespace Evteno
 
         private void btnRestore_Click(object sender, EventArgs e)
         {
-            if (((privilegi & 1) != 1) && ((privilegi & 4) != 4))
+            if (((privilegi & (int)PrivilegiOperatore.administrator) != (int)PrivilegiOperatore.administrator) && ((privilegi & 4) != 4))
             {
                 MessageBox.Show(RM.GetString("noperm"), RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
             formLogin FL = new formLogin(1);
-            string IPAddress;
+            string ip;
             string[] SplitValues;
 
             FL.ShowDialog(this);
@@ -253,14 +253,14 @@ namespace Evteno
 
                 Cursor.Current = Cursors.WaitCursor;
                 SplitValues = lblAddr.Text.ToString().Split(' ');
-                IPAddress = SplitValues[0];
-                var clientSSHC = new ScpClient(IPAddress, "root", sshPassword);
+                ip = SplitValues[0];
+                var clientSSHC = new ScpClient(ip, "root", sshPassword);
                 System.IO.Stream fileStream = File.OpenRead(openFileDialog1.FileName);
 
                 try
                 {
                     // Create a request for the URL.   
-                    WebRequest request = WebRequest.Create("http://" + IPAddress + "/backup.txt") as HttpWebRequest;
+                    WebRequest request = WebRequest.Create("http://" + ip + "/backup.txt");
 
                     // If required by the server, set the credentials.
                     NetworkCredential myNetworkCredential = new NetworkCredential(FL.user, FL.password);
@@ -277,7 +277,7 @@ namespace Evteno
                         fileStream.Close();
                     }
 
-                    var clientSSH = new SshClient(IPAddress, "root", sshPassword);
+                    var clientSSH = new SshClient(ip, "root", sshPassword);
 
                     clientSSH.Connect();
                     if (clientSSH.IsConnected)
@@ -316,7 +316,7 @@ namespace Evteno
                 return;
             }
 
-            if (((privilegi & 1) != 1) && ((privilegi & 16) != 16))
+            if (((privilegi & (int)PrivilegiOperatore.administrator) != (int)PrivilegiOperatore.administrator) && ((privilegi & 16) != 16))
             {
                 MessageBox.Show(RM.GetString("noperm"), RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -616,7 +616,7 @@ namespace Evteno
                 MessageBox.Show(RM.GetString("noactive"), "Stop", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (((privilegi & 1) != 1) && ((privilegi & 32) != 32))
+            if (((privilegi & (int)PrivilegiOperatore.administrator) != (int)PrivilegiOperatore.administrator) && ((privilegi & 32) != 32))
             {
                 MessageBox.Show(RM.GetString("noperm"), RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

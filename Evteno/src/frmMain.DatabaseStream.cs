@@ -703,7 +703,6 @@ namespace Evteno
             {
                 OleDb.OleDbConnection cn0 = new OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD");
                 String upd = "UPDATE sequenze SET conteggio=99999 WHERE sequenza=" + numeroSequenza.ToString() + " AND indice=" + indiceSequenza.ToString();
-                OleDb.OleDbCommand ocmd0 = new OleDb.OleDbCommand(upd, cn0);
                 OleDb.OleDbCommand ocmd = new OleDb.OleDbCommand(upd, cn0);
                 cn0.Open();
                 ocmd.ExecuteNonQuery();
@@ -733,7 +732,6 @@ namespace Evteno
             sequenzaInPausa = false;
             OleDb.OleDbConnection cn0 = new OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=DB_PASSWORD");
             String upd = "UPDATE sequenze SET conteggio=0 WHERE sequenza=" + numeroSequenza.ToString() + " AND indice=" + indiceSequenza.ToString();
-            OleDb.OleDbCommand ocmd0 = new OleDb.OleDbCommand(upd, cn0);
             OleDb.OleDbCommand ocmd = new OleDb.OleDbCommand(upd, cn0);
             cn0.Open();
             ocmd.ExecuteNonQuery();

@@ -680,7 +680,7 @@ namespace Evteno
 
 				// Change is offered only when the MAC starts with "40 A3 6B" and privilege bit 1
 				// is set.
-				if (dev.ElementAt(i).mac.StartsWith("40 A3 6B") && ((privilegi & 1) == 1))
+				if (dev.ElementAt(i).mac.StartsWith("40 A3 6B") && ((privilegi & (int)PrivilegiOperatore.administrator) == (int)PrivilegiOperatore.administrator))
 				{
 					btnChange.Visible = true;
 					btnChange.Tag = dev.ElementAt(i).mac;
@@ -815,7 +815,7 @@ namespace Evteno
 		/// </summary>
 		private void toolStripUtenti_Click(object sender, EventArgs e)
 		{
-			if ((privilegi & 1) != 1)
+			if ((privilegi & (int)PrivilegiOperatore.administrator) != (int)PrivilegiOperatore.administrator)
 			{
 				MessageBox.Show(RM.GetString("noperm"), RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
@@ -833,7 +833,7 @@ namespace Evteno
 			// frmConf relabels the status indicator.
 			bool tmpscheduling = scheduling;
 
-			if ((privilegi & 1) != 1)
+			if ((privilegi & (int)PrivilegiOperatore.administrator) != (int)PrivilegiOperatore.administrator)
 			{
 				MessageBox.Show(RM.GetString("noperm"), RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}

@@ -592,7 +592,7 @@ namespace Evteno
     private void btnRele_Click(object sender, EventArgs e)
     {
       // Relays may be switched only by users with privilege bit 1 or bit 128.
-      if ((this.privilegi & 1) != 1 && (this.privilegi & 128) != 128)
+      if ((this.privilegi & (int)PrivilegiOperatore.administrator) != (int)PrivilegiOperatore.administrator && (this.privilegi & 128) != 128)
       {
         MessageBox.Show(this.RM.GetString("noperm"), this.RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
@@ -669,7 +669,7 @@ namespace Evteno
         StartInfo =
         {
           FileName = "explorer.exe",
-          Arguments = videoconsole,
+          Arguments = videoConsolePath,
           UseShellExecute = true,
           Verb = "runas",
           WindowStyle = ProcessWindowStyle.Hidden

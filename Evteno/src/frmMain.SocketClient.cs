@@ -40,7 +40,7 @@ namespace Evteno
         public static int trele2 = 1;
 
         // video
-        public static string videoconsole = ""; // device addr for video camera call
+        public static string videoConsolePath = ""; // the video console program, started by toolStripVideoC
         private static string camAddr = "";
         private static PictureBox[] ConsoleImage = new PictureBox[4];
         private static frmWebCam frmWC = null;

@@ -41,7 +41,7 @@ namespace Evteno
                 if (timer3.Enabled && timer3.Interval >= 1000)
                     return (int)((DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds - startTimer3.TotalSeconds);
                 if (fileRate > 0)
-                    return (int)(filePos / fileRate);
+                    return filePos / fileRate;
                 else
                     return 0;
             }
@@ -80,7 +80,6 @@ namespace Evteno
             // present.
             while (wdogTimer.ElapsedMilliseconds < 250)
             {
-                IPEndPoint anyIP = new IPEndPoint(multicastaddress, streamport);
                 if (client.Available > 0)
                 {
                     client.Close();
@@ -202,9 +201,9 @@ namespace Evteno
                                         monitorChange = true;
                                     }
                                 }
-                                catch (Exception ex23)
+                                catch (Exception ex)
                                 {
-                                    DebugLog("on_receive_monitor: " + ex23.Message);
+                                    DebugLog("on_receive_monitor: " + ex.Message);
                                 }
                             }
                         }

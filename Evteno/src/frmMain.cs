@@ -273,8 +273,6 @@ namespace Evteno
 			img.Image = pictureBox2.Image;
 			img.FillWeight = 30;
 			dataGridMonitor.Columns.Add(img);
-
-			ToolTip t1 = new ToolTip();
 		}
 		
 		[DllImport("lpconn.dll")] public static extern int linphoneInit();
@@ -421,7 +419,7 @@ namespace Evteno
 				}
 				catch (Exception)
 				{}
-				videoconsole = reader.GetValue(reader.GetOrdinal("videoconsole")).ToString();
+				videoConsolePath = reader.GetValue(reader.GetOrdinal("videoconsole")).ToString();
 			}
 			conn.Close();
 			
@@ -739,7 +737,7 @@ namespace Evteno
 			try {
 				StateObject state = new StateObject();
 				state.workSocket = client;
-				client.BeginReceive(state.buffer, 0, 256, 0, new AsyncCallback(ReceiveCallback), state);
+				client.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReceiveCallback), state);
 			}
 			catch (Exception e) {
 				Console.WriteLine(e.ToString());
@@ -762,7 +760,7 @@ namespace Evteno
 					state.sb.Append(Encoding.ASCII.GetString(state.buffer,0,bytesRead));
 				
 					// Get the rest of the data.
-					client.BeginReceive(state.buffer,0,256,0, new AsyncCallback(ReceiveCallback), state);
+					client.BeginReceive(state.buffer,0,StateObject.BufferSize,0, new AsyncCallback(ReceiveCallback), state);
 					Console.WriteLine("Receive {0} bytes from server. {1}", bytesRead, state.buffer.ToString());
 				}
 				else {

@@ -171,8 +171,8 @@ namespace Evteno
 			// The recorder is 32000 Hz mono, 16-bit, so 64000 bytes make one second and 640 bytes
 			// make one hundredth. The label shows seconds:hundredths. Example: 100000 bytes gives
 			// "01:56".
-			long n = (long)rectim / 64000;
-			long m = (long)(rectim - (n * 64000));
+			long n = rectim / 64000;
+			long m = rectim - (n * 64000);
 			m = m / 640;
 			lblTime[nmem].Text = string.Format("{0:d2}", n) + ":" + string.Format("{0:d2}", m);
 		}
@@ -225,10 +225,10 @@ namespace Evteno
 				myDataReader = myCmd.ExecuteReader();
 				while (myDataReader.Read())
 				{
-					int nmemoria = (int)myDataReader.GetInt32((int)(myDataReader.GetOrdinal("numero")));
+					int nmemoria = myDataReader.GetInt32(myDataReader.GetOrdinal("numero"));
 					// Slot numbers outside 1 to 16 are ignored.
 					if (nmemoria>0 && nmemoria<17)
-						textDesc[nmemoria - 1].Text = myDataReader.GetValue((int)(myDataReader.GetOrdinal("descrizione"))).ToString();
+						textDesc[nmemoria - 1].Text = myDataReader.GetValue(myDataReader.GetOrdinal("descrizione")).ToString();
 				}
 				myDataReader.Close();
 				myConn.Close();

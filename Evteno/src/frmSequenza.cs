@@ -105,10 +105,10 @@ namespace Evteno
             // that could not be read are not saved over.
             try
             {
-                String connetionString = null;
-                connetionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=<db-password>";
+                String connectionString = null;
+                connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=<db-password>";
                 string sql = "SELECT * FROM sequenze WHERE sequenza="+sequenza.ToString()+" ORDER BY indice";
-                conn = new OleDbConnection(connetionString);
+                conn = new OleDbConnection(connectionString);
                 conn.Open();
                 OleDbCommand c=new OleDbCommand(sql, conn);
                 OleDbDataReader rdr = c.ExecuteReader();
@@ -159,7 +159,6 @@ namespace Evteno
 
         private void dataGridSequenza_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            int i = e.RowIndex;
         }
 
         private void btnModifica_Click(object sender, EventArgs e)
@@ -191,12 +190,12 @@ namespace Evteno
         private void cmdOk_Click(object sender, EventArgs e)
         {
             OleDbConnection conn = null;
-            String connetionString = null;
-            connetionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=<db-password>";
+            String connectionString = null;
+            connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\\evteno\\evteno.mdb;User ID=Admin;Jet OLEDB:Database Password=<db-password>";
             // The whole sequence is rewritten. Every stored row is deleted and the grid is
             // reinserted, so an empty grid deletes the sequence.
             String sql = "DELETE FROM sequenze WHERE sequenza=" + sequenza.ToString();
-            conn = new OleDbConnection(connetionString);
+            conn = new OleDbConnection(connectionString);
             OleDbCommand c = new OleDbCommand(sql, conn);
             conn.Open();
             // The sequence is replaced all together or not at all: a failed insert keeps the
@@ -312,7 +311,7 @@ namespace Evteno
             Close();
         }
 
-        private void dataGridSequenza_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dataGridSequenza_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             btnModifica_Click(sender, e);
         }
@@ -625,7 +624,7 @@ namespace Evteno
             this.dataGridSequenza.Size = new Size(648, 204);
             this.dataGridSequenza.TabIndex = 11;
             this.dataGridSequenza.CellClick += new DataGridViewCellEventHandler(this.dataGridSequenza_CellClick);
-            this.dataGridSequenza.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridSequenza_CellContentDoubleClick);
+            this.dataGridSequenza.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridSequenza_CellDoubleClick);
             // 
             // Column1
             // 

@@ -81,7 +81,7 @@ namespace Evteno
 			cOleDb.Close ();
 		}
 
-		private void bntAnnulla_Click (object sender, System.EventArgs e)
+		private void btnAnnulla_Click (object sender, System.EventArgs e)
 		{
 			Close();
 		}
@@ -177,13 +177,13 @@ namespace Evteno
 			if (listUtenti.SelectedItems.Count > 0)
 			{
 				int privilegi = int.Parse (listUtenti.SelectedItems[0].SubItems[3].Text);
-				checkTutti.Checked = ((privilegi & 1) == 0 ? false : true);
+				checkTutti.Checked = ((privilegi & (int)PrivilegiOperatore.administrator) == 0 ? false : true);
 				checkSalva.Checked = ((privilegi & 2) == 0 ? false : true);
 				checkRipristina.Checked = ((privilegi & 4) == 0 ? false : true);
 				checkPlay.Checked = ((privilegi & 8) == 0 ? false : true);
 				checkMic.Checked = ((privilegi & 0x10) == 0 ? false : true);
 				checkConsole.Checked = ((privilegi & 0x20) == 0 ? false : true);
-				checkStream.Checked = ((privilegi & 0x40) == 0 ? false : true);
+				checkStream.Checked = ((privilegi & (int)PrivilegiOperatore.abilitaStream) == 0 ? false : true);
 				checkRele.Checked = ((privilegi & 0x80) == 0 ? false : true);
 			}
 		}
@@ -203,8 +203,8 @@ namespace Evteno
 				{
 					ListViewItem li = listUtenti.SelectedItems[0];
 					int privilegi = int.Parse (li.SubItems[3].Text);
-					if (checkTutti.Checked) privilegi |=  1;
-					else                    privilegi &= ~1;
+					if (checkTutti.Checked) privilegi |=  (int)PrivilegiOperatore.administrator;
+					else                    privilegi &= ~(int)PrivilegiOperatore.administrator;
 					if (checkSalva.Checked) privilegi |=  2;
 					else                    privilegi &= ~2;
 					if (checkRipristina.Checked) privilegi |=  4;
@@ -215,8 +215,8 @@ namespace Evteno
 					else                  privilegi &= ~0x10;
 					if (checkConsole.Checked) privilegi |=  0x20;
 					else                      privilegi &= ~0x20;
-					if (checkStream.Checked) privilegi |=  0x40;
-					else                     privilegi &= ~0x40;
+					if (checkStream.Checked) privilegi |=  (int)PrivilegiOperatore.abilitaStream;
+					else                     privilegi &= ~(int)PrivilegiOperatore.abilitaStream;
 					if (checkRele.Checked) privilegi |=  0x80;
 					else                   privilegi &= ~0x80;
 					li.SubItems[3].Text = privilegi.ToString();
@@ -243,7 +243,7 @@ namespace Evteno
 				foreach (ListViewItem li in listUtenti.Items)
 				{
 					int privilegi = int.Parse (li.SubItems[3].Text);
-					if ((privilegi & 1) == 1)
+					if ((privilegi & (int)PrivilegiOperatore.administrator) == (int)PrivilegiOperatore.administrator)
 					{
 						ok = true;
 						break;
@@ -396,7 +396,7 @@ this.btnAnnulla.Size = new System.Drawing.Size(87, 30);
 this.btnAnnulla.TabIndex = 3;
 this.btnAnnulla.Text = "Annulla";
 this.btnAnnulla.UseVisualStyleBackColor = true;
-this.btnAnnulla.Click += new System.EventHandler(this.bntAnnulla_Click);
+this.btnAnnulla.Click += new System.EventHandler(this.btnAnnulla_Click);
 // 
 // btnOk
 // 

@@ -129,9 +129,9 @@ namespace scan
         {
             if (listDispositivi.FocusedItem != null && listDispositivi.SelectedItems.Count > 0)
             {
-                ListViewItem index = listDispositivi.SelectedItems[0];
+                ListViewItem item = listDispositivi.SelectedItems[0];
                 formSetIp f = new formSetIp();
-                f.mac = index.SubItems[2].Text.Trim();
+                f.mac = item.SubItems[2].Text.Trim();
                 f.ShowDialog();
             }
         }

@@ -1,6 +1,6 @@
 #!/bin/sh
 # Device stand-in: the SSH server of one simulated device (OpenSSH), usage: sshd.sh <ip> <device folder>.
-# root logs in with the password literal the Evteno code uses; /root and /tmp are the device folder's root/ and tmp/.
+# root logs in with the password that Evteno.exe.config holds as the setting sshpassword; /root and /tmp are the device folder's root/ and tmp/.
 set -e
 ip=$1
 d=$(cd "$2" && pwd)
