@@ -15,7 +15,7 @@ namespace Evteno
     public class frmConsole : Form
     {
         private ResourceManager RM = new ResourceManager("Evteno.local", typeof(frmMain).Assembly);
-        public string devaddr = "";
+        public string localAddr = "";
         public int offset = -1;
         private int[] sampling = { 8000, 16000, 24000, 32000 };
         private Button[] btnZona = new Button[16];
@@ -101,7 +101,7 @@ namespace Evteno
             bool file = checkFile.Checked && File.Exists(wavfile);
             try
             {
-                invio = new InvioMicrofono(devaddr, ip[n], int.Parse(port[n]), sampling[qualita], boost, InvioMicrofono.Coda(chime, chimevol, sampling[qualita], file ? wavfile : null), file);
+                invio = new InvioMicrofono(localAddr, ip[n], int.Parse(port[n]), sampling[qualita], boost, InvioMicrofono.Coda(chime, chimevol, sampling[qualita], file ? wavfile : null), file);
                 invio.Fine += delegate { BeginInvoke(new MethodInvoker(FineFile)); };
             }
             catch (Exception)
@@ -255,16 +255,16 @@ namespace Evteno
         public bool soloCoda;
         public event EventHandler Fine;
 
-        public InvioMicrofono(string devaddr, string ip, int port, int rate, bool boost, short[] coda, bool soloCoda)
+        public InvioMicrofono(string localAddr, string ip, int port, int rate, bool boost, short[] coda, bool soloCoda)
         {
             this.rate = rate;
             this.boost = boost;
             this.coda = coda;
             this.soloCoda = soloCoda;
-            // Bound to devaddr so the multicast leaves through the configured interface, on a free
+            // Bound to localAddr so the multicast leaves through the configured interface, on a free
             // port so it can run beside the stream on 9005. The group is joined with a TTL of 5.
             udpSend = new UdpClient();
-            udpSend.Client.Bind(new IPEndPoint(IPAddress.Parse(devaddr), 0));
+            udpSend.Client.Bind(new IPEndPoint(IPAddress.Parse(localAddr), 0));
             IPAddress multicastaddress = IPAddress.Parse(ip);
             udpSend.JoinMulticastGroup(multicastaddress, 5);
             remoteep = new IPEndPoint(multicastaddress, port);

@@ -321,7 +321,7 @@ namespace Evteno
                 MessageBox.Show(RM.GetString("noperm"), RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (devaddr.Equals(""))
+            if (localAddr.Equals(""))
             {
                 MessageBox.Show(RM.GetString("usemic"), RM.GetString("microfono"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -329,7 +329,7 @@ namespace Evteno
 
             frmMicrofono FM = new frmMicrofono();
 
-            FM.devaddr = devaddr;
+            FM.localAddr = localAddr;
 
             FM.ShowDialog();
 
@@ -364,7 +364,7 @@ namespace Evteno
 
             dbcmd = new OleDbCommand(query, dbconn);
             dbcmd.Parameters.AddWithValue("@splitleft", splitContainer1.SplitterDistance);
-            dbcmd.Parameters.AddWithValue("@ipstream", devaddr ?? "");
+            dbcmd.Parameters.AddWithValue("@ipstream", localAddr ?? "");
             dbcmd.Parameters.AddWithValue("@user", curruser ?? "");
             dbcmd.ExecuteNonQuery();
             dbconn.Close();
@@ -621,7 +621,7 @@ namespace Evteno
                 MessageBox.Show(RM.GetString("noperm"), RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (devaddr.Equals(""))
+            if (localAddr.Equals(""))
             {
                 MessageBox.Show(RM.GetString("usemic"), RM.GetString("microfono"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -640,7 +640,7 @@ namespace Evteno
                     if (nnew)
                     {
                         fConsole[i] = new frmConsole(this);
-                        fConsole[i].devaddr = devaddr;
+                        fConsole[i].localAddr = localAddr;
                         fConsole[i].offset = i * 16;
                         fConsole[i].Show();
                     }

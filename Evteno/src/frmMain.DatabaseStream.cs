@@ -834,12 +834,12 @@ namespace Evteno
 
                 try
                 {
-                    DebugLog("stream: " + devaddr);
+                    DebugLog("stream: " + localAddr);
                     DebugLog("format: " + recorder.WaveFormat.SampleRate);
                     // Sends from the device address on fixed local port 9005, so only one stream
                     // per address can bind at a time. The second argument to JoinMulticastGroup is
                     // the multicast TTL.
-                    IPEndPoint localep = new IPEndPoint(IPAddress.Parse(devaddr), 9005);
+                    IPEndPoint localep = new IPEndPoint(IPAddress.Parse(localAddr), 9005);
                     udpSendStream = new UdpClient();
                     udpSendStream.Client.Bind(localep);
                     IPAddress multicastaddress = IPAddress.Parse(streamip);

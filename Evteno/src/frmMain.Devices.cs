@@ -337,9 +337,9 @@ namespace Evteno
                                 IPEndPoint from_ep = new IPEndPoint(multicastaddress, 5151);
                                 if (udpclient.Available > 0)
 								{
-									// devaddr ends up holding the local address that received the
+									// localAddr ends up holding the local address that received the
 									// last reply, not the device's address.
-									devaddr = ip.Address.ToString();
+									localAddr = ip.Address.ToString();
 
 									byte[] msg = udpclient.Receive(ref from_ep);
 
@@ -740,9 +740,9 @@ namespace Evteno
 
 				camAddr = dev.ElementAt(i).ip.Trim();
 
-				// devaddr is the local address from the last scan reply, not the selected device's
+				// localAddr is the local address from the last scan reply, not the selected device's
 				// address.
-				toolTipMain.SetToolTip(btnTel, "Effettua una chiamata SIP verso " + devaddr);
+				toolTipMain.SetToolTip(btnTel, "Effettua una chiamata SIP verso " + localAddr);
 
 				delImage = 500;
 
@@ -842,10 +842,10 @@ namespace Evteno
 				frmConf f = new frmConf();
 				
 				f.macAddr = this.currMacAddr;
-				f.ipstream = devaddr;
+				f.ipstream = localAddr;
 				f.ShowDialog(this);
 
-				devaddr = f.ipstream;
+				localAddr = f.ipstream;
 				
 				if (tmpscheduling != scheduling)
 				{

@@ -167,9 +167,9 @@ namespace Evteno
             this.udpSendStream.Client.Dispose();
             this.udpSendStream.Close();
           }
-          // The sender binds to devaddr on port 9005, so the multicast leaves through the
+          // The sender binds to localAddr on port 9005, so the multicast leaves through the
           // configured interface. The group is joined with a TTL of 5.
-          IPEndPoint localEP = new IPEndPoint(IPAddress.Parse(devaddr), 9005);
+          IPEndPoint localEP = new IPEndPoint(IPAddress.Parse(localAddr), 9005);
           this.udpSendStream = new UdpClient();
           this.udpSendStream.Client.Bind(localEP);
           IPAddress address = IPAddress.Parse(streamScheduleAddr);

@@ -28,7 +28,7 @@ namespace Evteno
 
         // The response from the remote device.  
         private static String response = String.Empty;
-        private static String devaddr = "";
+        private static String localAddr = "";
 
         public static int keyOpt = 0;
         public static int keyZone = 0;

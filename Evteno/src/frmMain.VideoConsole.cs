@@ -71,9 +71,9 @@ namespace Evteno
             // on the same group.
             client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             client.Client.Bind(localEp);
-            // The join is made on the interface at devaddr, so traffic arriving on other
+            // The join is made on the interface at localAddr, so traffic arriving on other
             // interfaces is not seen.
-            client.JoinMulticastGroup(multicastaddress, IPAddress.Parse(devaddr));
+            client.JoinMulticastGroup(multicastaddress, IPAddress.Parse(localAddr));
             Stopwatch wdogTimer = new Stopwatch();
             wdogTimer.Start();
             // This loop busy-polls for 250 ms. Any queued datagram counts as the stream being
@@ -101,7 +101,7 @@ namespace Evteno
                 // enabled, sees every IPv4 packet on that interface. Windows allows this only for
                 // processes with administrator rights.
                 monitorSocket = new Socket(AddressFamily.InterNetwork, SocketType.Raw, ProtocolType.IP);
-                monitorSocket.Bind(new IPEndPoint(IPAddress.Parse(devaddr), 0));
+                monitorSocket.Bind(new IPEndPoint(IPAddress.Parse(localAddr), 0));
                 monitorSocket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.AcceptConnection, true);
                 monitorSocket.IOControl(IOControlCode.ReceiveAll, new byte[] { 1, 1, 0, 0 }, null);
                 byte[] buffer = new byte[80];
@@ -218,7 +218,7 @@ namespace Evteno
             {
                 Win32Exception winErr = error as Win32Exception;
                 // 10049 is the Winsock error for an address that does not belong to this machine,
-                // meaning devaddr is not a local interface.
+                // meaning localAddr is not a local interface.
                 if (winErr != null && winErr.ErrorCode == 10049)
                 {
                     System.Windows.Forms.MessageBox.Show("L'indirizzo dell'interfaccia di rete da usare per lo stream è errato. Verificare la configurazione o rieseguire una scansione", RM.GetString("attenzione"), MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -361,7 +361,7 @@ namespace Evteno
 				int splitLeft = int.Parse(reader.GetValue(reader.GetOrdinal("splitleft")).ToString());
 				splitContainer1.SplitterDistance = splitLeft;
 				if (reader.GetValue(reader.GetOrdinal("ipstream")) != null)
-					devaddr = reader.GetValue(reader.GetOrdinal("ipstream")).ToString();
+					localAddr = reader.GetValue(reader.GetOrdinal("ipstream")).ToString();
 				if (reader.GetValue(reader.GetOrdinal("scheduling")) != null)
 					scheduling = reader.GetBoolean(reader.GetOrdinal("scheduling"));
 				if (reader.GetValue(reader.GetOrdinal("iconaallarmi")) != null)

@@ -9,7 +9,7 @@ namespace Evteno
     public class frmMicrofono : Form
     {
         private ResourceManager RM = new ResourceManager("Evteno.local", typeof(frmMain).Assembly);
-        public string devaddr = "";
+        public string localAddr = "";
         private int[] sampling = { 8000, 16000, 24000, 32000 };
         private InvioMicrofono invio;
 
@@ -78,7 +78,7 @@ namespace Evteno
                     return;
                 }
                 int rate = sampling[comboQuality.SelectedIndex];
-                invio = new InvioMicrofono(devaddr, textIp.Text, int.Parse(textPort.Text), rate, checkBoost.Checked, InvioMicrofono.Coda(comboChime.SelectedIndex, 3, rate, null), false);
+                invio = new InvioMicrofono(localAddr, textIp.Text, int.Parse(textPort.Text), rate, checkBoost.Checked, InvioMicrofono.Coda(comboChime.SelectedIndex, 3, rate, null), false);
             }
             catch (Exception)
             {
