@@ -17,7 +17,7 @@ namespace Evteno
         private string[] msg = new string[8];
         private int attivazione = -1;
         private bool chiudi;
-        private TcpClient receive;
+        private TcpClient serviceClient;
 
         public formPulsanti()
         {
@@ -65,9 +65,9 @@ namespace Evteno
                 reader.Close();
             }
             conn.Close();
-            Thread client = new Thread(new ThreadStart(Receive));
-            client.IsBackground = true;
-            client.Start();
+            Thread receiveThread = new Thread(new ThreadStart(Receive));
+            receiveThread.IsBackground = true;
+            receiveThread.Start();
         }
 
         private void btnPulsante_Click(object sender, EventArgs e)
@@ -87,9 +87,9 @@ namespace Evteno
             {
                 try
                 {
-                    receive = new TcpClient();
-                    receive.Connect("127.0.0.1", 10016);
-                    NetworkStream stream = receive.GetStream();
+                    serviceClient = new TcpClient();
+                    serviceClient.Connect("127.0.0.1", 10016);
+                    NetworkStream stream = serviceClient.GetStream();
                     stream.ReadTimeout = 5000;
                     while (stream.Read(bytes, 0, bytes.Length) != 0 && !chiudi)
                     {
@@ -114,7 +114,7 @@ namespace Evteno
                 {
                     Console.WriteLine("connessione chiusa " + ex.Message);
                 }
-                receive.Close();
+                serviceClient.Close();
                 if (!chiudi)
                     Thread.Sleep(1000);
             }
@@ -126,8 +126,8 @@ namespace Evteno
         private void formPulsanti_Deactivate(object sender, EventArgs e)
         {
             chiudi = true;
-            if (receive != null)
-                receive.Close();
+            if (serviceClient != null)
+                serviceClient.Close();
             this.Hide();
             this.Dispose();
         }

@@ -269,8 +269,8 @@ namespace Evteno
 				conn.Close();
 				MessageBox.Show("errore "+ex.Message);
 			}
-			client= new Thread(new ThreadStart(Receive));
-			client.Start();	
+			receiveThread= new Thread(new ThreadStart(Receive));
+			receiveThread.Start();	
 		}
 
 		/// <summary>
@@ -292,12 +292,12 @@ namespace Evteno
 				try
 				
 				{
-					receive = new TcpClient();
-					receive.Connect("127.0.0.1", 10016);
+					serviceClient = new TcpClient();
+					serviceClient.Connect("127.0.0.1", 10016);
 					Console.WriteLine("connessione aperta");
 					while(!chiudi)
 					{
-						NetworkStream stream = receive.GetStream();
+						NetworkStream stream = serviceClient.GetStream();
 						// When no data arrives for 5 seconds, Read throws. The catch then closes
 						// the client and the loop reconnects.
 						stream.ReadTimeout=5000;
@@ -341,7 +341,7 @@ namespace Evteno
 				catch(Exception ex)
 				{
 					Console.WriteLine( "connessione chiusa "+ex.Message);
-					receive.Close();
+					serviceClient.Close();
 					reconnect=true;
 					connesso=false;
 				}
@@ -349,7 +349,7 @@ namespace Evteno
 					Thread.Sleep(1000);
 			}
 			if(connesso)
-				receive.Close();
+				serviceClient.Close();
 		}
 		
 		
@@ -559,8 +559,8 @@ namespace Evteno
 		{
 			TextBox txt = (TextBox)sender;
 			int tasto = int.Parse(txt.Name.Substring(14));
-			int zone = vScrollBar1.Value;
-			tasti_port[tasto-1+zone]=txt.Text;
+			int offset = vScrollBar1.Value;
+			tasti_port[tasto-1+offset]=txt.Text;
 			CheckAddrs();
 
 		}
@@ -570,8 +570,8 @@ namespace Evteno
 			// The prefix "textStreamIP" is 12 characters long. The slot is the box number minus 1
 			// plus the scroll offset.
 			int tasto = int.Parse(txt.Name.Substring(12));
-			int zone = vScrollBar1.Value;
-			tasti_ip[tasto-1+zone]=txt.Text;
+			int offset = vScrollBar1.Value;
+			tasti_ip[tasto-1+offset]=txt.Text;
 			CheckAddrs();
 
 		}
@@ -583,8 +583,8 @@ namespace Evteno
 			// The prefix "textDesc" is 8 characters long. The slot is worked out the same way as
 			// for the address boxes.
 			int tasto = int.Parse(txt.Name.Substring(8));
-			int zone = vScrollBar1.Value;
-			tasti_desc[tasto-1+zone]=txt.Text;
+			int offset = vScrollBar1.Value;
+			tasti_desc[tasto-1+offset]=txt.Text;
 		}
 
 		/// <summary>
@@ -612,10 +612,10 @@ namespace Evteno
 					txtStreamIP[i].BackColor=Color.LightSalmon;
 				txtStreamPort[i].BackColor=Color.White;
 			}
-			int zone=vScrollBar1.Value;
+			int offset=vScrollBar1.Value;
 			for(i=0;i<16;i++)
 				for(int j=0;j<128;j++)
-					if(i!=j-zone)
+					if(i!=j-offset)
 						if(!txtStreamIP[i].Text.Equals("") && txtStreamIP[i].Text.Equals(tasti_ip[j]) && txtStreamPort[i].Text.Equals(tasti_port[j]))
 						{
 							txtStreamIP[i].BackColor=Color.LightSalmon;

@@ -274,8 +274,8 @@ namespace Evteno
 		private System.Windows.Forms.Button buttonTest1;
 		private System.Windows.Forms.CheckBox checkIconaMenu;
 		private System.Windows.Forms.Label label39;
-		private System.Threading.Thread client;
-		private System.Net.Sockets.TcpClient receive;
+		private System.Threading.Thread receiveThread;
+		private System.Net.Sockets.TcpClient serviceClient;
 		private bool chiudi;
 		public bool reconnect;
 		public bool connesso;
